@@ -1,0 +1,27 @@
+namespace AirCon.Data
+{
+    class CasePart :BasePart
+    {
+        public override string PartName { get { return "Stomme"; } }
+        /// <summary>
+        /// Replaces the text "Zize" inside the unit size code with "CASE"; a size without that text
+        /// comes back unchanged.
+        /// </summary>
+        public override string ArtNo { get { return airdimdata.AggSize.Replace("Zize", "CASE"); } }
+        public CasePart(AirDimData Data):base(null,Data)
+        {
+            // Returning early here has no effect, because the constructor does nothing after it.
+            if (Data == null) return;
+        }
+        public CasePart():this(null){}
+
+        public override string SoundId
+        {
+            get
+            {
+                return "CASE";
+            }
+        }
+
+    }
+}

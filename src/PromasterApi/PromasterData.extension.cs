@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using PromasterApi;
+using System.Globalization;
+using PromasterApi.RawTypes;
+
+namespace PromasterApi
+{
+    /// <summary>
+    /// Immutable accessory row built from one key/value record; every value is fixed at
+    /// construction and only exposed through getters.
+    /// </summary>
+    public class Ct_AccessoriesRow
+    {
+        private readonly string _code;
+        private readonly string _name;
+        private readonly int _min;
+        private readonly int _max;
+        private readonly int _default;
+        private readonly string _format;
+        private readonly bool _includePrice;
+        private readonly string _info;
+        private readonly string _image;
+
+        public Ct_AccessoriesRow(Dictionary<string, string> raw)
+        {
+            // Indexing the dictionary throws KeyNotFoundException when a required key is absent,
+            // so every key except includePrice must be present.
+            _code = raw["code"];
+            _name = raw["name"];
+            // Convert.ToInt32 on a string uses the current culture, unlike the decimal fields in
+            // the other rows; a null value gives 0 and non-numeric text throws FormatException.
+            _min = Convert.ToInt32(raw["min"]);
+            _max = Convert.ToInt32(raw["max"]);
+            _default = Convert.ToInt32(raw["default"]);
+            _format = raw["format"];
+            // includePrice is the only optional key and defaults to false; it is stored as a
+            // number, so "0" gives false and any other integer such as "1" or "2" gives true,
+            // while "true" throws FormatException.
+            _includePrice = raw.ContainsKey("includePrice") ? Convert.ToBoolean(Convert.ToInt32(raw["includePrice"])) : false;
+            _info = raw["info"];
+            _image = raw["image"];
+        }
+
+        public string Code { get { return _code; } }
+        public string Name { get { return _name; } }
+        public int Min { get { return _min; } }
+        public int Max { get { return _max; } }
+        public int Default { get { return _default; } }
+        public string Format { get { return _format; } }
+        public bool IncludePrice { get { return _includePrice; } }
+        public string Info { get { return _info; } }
+        public string Image { get { return _image; } }
+    }
+
+    /// <summary>
+    /// Immutable fan row; weight and kfactor are parsed with the invariant culture so "12.5" reads
+    /// as 12.5 whatever the machine's regional settings.
+    /// </summary>
+    public class Ct_FansRow
+    {
+        private readonly string _group;
+        private readonly string _supplier;
+        private readonly string _catalogId;
+        private readonly string _calculateId;
+        private readonly string _artno;
+        private readonly int _count;
+        private readonly decimal _weight;
+        private readonly decimal _kFactor;
+        private readonly string _voltage;
+
+        public Ct_FansRow(Dictionary<string, string> raw)
+        {
+            _group = raw["group"];
+            _supplier = raw["supplier"];
+            _catalogId = raw["catalog_id"];
+            _calculateId = raw["calculate_id"];
+            _artno = raw["artno"];
+            // count is parsed with the current culture, so it should be a plain integer with no
+            // separators.
+            _count = Convert.ToInt32(raw["count"]);
+            // Parsing with CultureInfo.InvariantCulture keeps '.' as the decimal point; a value
+            // such as "12,5" is read with ',' as a group separator and becomes 125.
+            _weight = Convert.ToDecimal(raw["weight"], CultureInfo.InvariantCulture);
+            _kFactor = Convert.ToDecimal(raw["kfactor"], CultureInfo.InvariantCulture);
+            _voltage = raw["voltage"];
+        }
+
+        public string Group { get { return _group; } }
+        public string Supplier { get { return _supplier; } }
+        public string CatalogId { get { return _catalogId; } }
+        public string CalculateId { get { return _calculateId; } }
+        public string Artno { get { return _artno; } }
+        public int Count { get { return _count; } }
+        public decimal Weight { get { return _weight; } }
+        public decimal KFactor { get { return _kFactor; } }
+        public string Voltage { get { return _voltage; } }
+    }
+
+    /// <summary>
+    /// Immutable heat-exchanger plate row; all dimensions and the conductivity are decimals read
+    /// with the invariant culture, and ducts is an integer.
+    /// </summary>
+    public class Ct_PlatesRow
+    {
+        private readonly string _size;
+        private readonly decimal _length;
+        private readonly decimal _width;
+        private readonly decimal _height;
+        private readonly int _ducts;
+        private readonly decimal _eaductwidth;
+        private readonly decimal _saductheight;
+        private readonly decimal _saductwidth;
+        private readonly decimal _wallthick;
+        private readonly decimal _thermalconductivity;
+
+        public Ct_PlatesRow(Dictionary<string, string> raw)
+        {
+            _size = raw["size"];
+            _length = Convert.ToDecimal(raw["length"], CultureInfo.InvariantCulture);
+            _width = Convert.ToDecimal(raw["width"], CultureInfo.InvariantCulture);
+            _height = Convert.ToDecimal(raw["height"], CultureInfo.InvariantCulture);
+            // ducts uses the current culture, unlike the decimal fields around it.
+            _ducts = Convert.ToInt32(raw["ducts"]);
+            _eaductwidth = Convert.ToDecimal(raw["eaductwidth"], CultureInfo.InvariantCulture);
+            _saductheight = Convert.ToDecimal(raw["saductheight"], CultureInfo.InvariantCulture);
+            _saductwidth = Convert.ToDecimal(raw["saductwidth"], CultureInfo.InvariantCulture);
+            _wallthick = Convert.ToDecimal(raw["wallthick"], CultureInfo.InvariantCulture);
+            _thermalconductivity = Convert.ToDecimal(raw["thermalconductivity"], CultureInfo.InvariantCulture);
+        }
+
+        public string Size { get { return _size; } }
+        public decimal Length { get { return _length; } }
+        public decimal Width { get { return _width; } }
+        public decimal Height { get { return _height; } }
+        public int Ducts { get { return _ducts; } }
+        public decimal Eaductwidth { get { return _eaductwidth; } }
+        public decimal Saductheight { get { return _saductheight; } }
+        public decimal Saductwidth { get { return _saductwidth; } }
+        public decimal Wallthick { get { return _wallthick; } }
+        public decimal Thermalconductivity { get { return _thermalconductivity; } }
+    }
+
+    /// <summary>
+    /// Immutable unit-size row; the flow limits are decimals, the dimensions and weight are
+    /// integers, and area is a double.
+    /// </summary>
+    public class Ct_SizesRow
+    {
+        private readonly string _size;
+        private readonly decimal _flowMin;
+        private readonly decimal _flowMax;
+        private readonly int _length;
+        private readonly int _width;
+        private readonly int _height;
+        private readonly int _weight;
+        private readonly double _area;
+        private readonly string _fans;
+        private readonly string _drawing;
+        private readonly string _pcode;
+
+        public Ct_SizesRow(Dictionary<string, string> raw)
+        {
+            _size = raw["size"];
+            _flowMin = Convert.ToDecimal(raw["flowmin"], CultureInfo.InvariantCulture);
+            _flowMax = Convert.ToDecimal(raw["flowmax"], CultureInfo.InvariantCulture);
+            // These integer fields must hold whole numbers: "1200.5" throws FormatException
+            // instead of being rounded.
+            _length = Convert.ToInt32(raw["length"]);
+            _width = Convert.ToInt32(raw["width"]);
+            _height = Convert.ToInt32(raw["height"]);
+            _weight = Convert.ToInt32(raw["weight"]);
+            // double.Parse throws ArgumentNullException on a null value, whereas the Convert calls
+            // above give 0 for null.
+            _area = double.Parse(raw["area"], CultureInfo.InvariantCulture);
+            // fans is kept as raw text, and any splitting or lookup of fan rows happens elsewhere.
+            _fans = raw["fans"];
+            _drawing = raw["drawing"];
+            _pcode = raw["pcode"];
+        }
+
+        public string Size { get { return _size; } }
+        public decimal FlowMin { get { return _flowMin; } }
+        public decimal FlowMax { get { return _flowMax; } }
+        public int Length { get { return _length; } }
+        public int Width { get { return _width; } }
+        public int Height { get { return _height; } }
+        public int Weight { get { return _weight; } }
+        public double Area { get { return _area; } }
+        public string Fans { get { return _fans; } }
+        public string Drawing { get { return _drawing; } }
+        public string Pcode { get { return _pcode; } }
+    }
+}
