@@ -103,6 +103,11 @@ namespace AirCon
             return Math.Max(Math.Min(d, max), min);
         }
 
+        public static string GetEnumDescription(this Enum value)
+        {
+            return Data.EnumConverterEx.GetEnumDescription(value);
+        }
+
         public static bool In<T>(this T value, params T[] set) where T:struct
         {
             return set.Contains(value);

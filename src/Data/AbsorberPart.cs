@@ -1,5 +1,4 @@
 using System;
-using Promaster.Primitives;
 using System.Xml.XPath;
 
 namespace AirCon.Data

@@ -1,12 +1,6 @@
 using System;
-using OweCommon.Windows.Forms;
 using AirCon.Data;
-using ww;
-using ww.cad.core;
-using ww.lang;
 using System.Drawing;
-using ww.drawing;
-using ww.cad.drawing.primitives;
 using System.Xml.Serialization;
 
 

@@ -658,10 +658,10 @@ namespace AirCon.Data
                     break;
             }
             pcode += (FireByPass == Boolean.Yes) ? "-1" : "-0";
-            // Eps and MineralWool exclude each other, so at most one insulation suffix is added,
+            // Eps and Normal (mineral wool) exclude each other, so at most one insulation suffix is added,
             // and other insulation values add none.
             pcode += (Insulation == Insulations.Eps) ? "-EPS" : "";
-            pcode += (Insulation == Insulations.MineralWool) ? "-MW" : "";
+            pcode += (Insulation == Insulations.Normal) ? "-MW" : "";
 
             return pcode;
         }

@@ -191,6 +191,22 @@ public enum FanSuppliers
 		gebhardt
 	}
 
+public enum FanSuppliersUI
+	{
+		[System.ComponentModel.Description("Fl\u00e4ktar fr\u00e5n ebmPapst")]
+		ebm,
+		[System.ComponentModel.Description("Fl\u00e4ktar fr\u00e5n Gebhardt")]
+		gebhardt
+	}
+
+public enum FanSuppliersUI_t
+	{
+		[System.ComponentModel.Description("Fl\u00e4ktar fr\u00e5n ebmPapst")]
+		ebm,
+		[System.ComponentModel.Description("Gebhardt ej tillg\u00e4ngligt")]
+		gebhardt
+	}
+
 public enum FanSuppliersUI_ia
 	{
 		[System.ComponentModel.Description("ebmPapst ej tillg\u00e4ngligt")]

@@ -99,10 +99,9 @@ namespace AirCon.Data
                 // for example, counts as non-DX.
                 switch (this.FluidType)
                 {
-                    case FluidTypes.R407C:
-                    case FluidTypes.R134a:
+                    case FluidTypes.R407c:
+                    case FluidTypes.R134A:
                     case FluidTypes.R410A:
-                    case FluidTypes.R22:
                         return true;
                 }
                 return false;

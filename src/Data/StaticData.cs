@@ -356,12 +356,12 @@ namespace AirCon.Data
             TagKeyTemplate template;
             TagKeyTemplates.TryGetValue(tag, out template);
 
-            // Parts the tag does not vary by are replaced with the fixed values, so callers can
+            // Parts the tag does not vary by are replaced with the "None" values the rows hold, so callers can
             // pass their full selection for any tag.
             AggSeries Serie = template.serie ? aSerie : AggSeries.None;
             string Size = template.size ? aSize : "None";
-            InspectionSideX Side = template.side ? aSide : InspectionSideX.Right;
-            OutletSideX Outlet = template.outlet ? aOutlet : OutletSideX.Right;
+            InspectionSideX Side = template.side ? aSide : InspectionSideX.None;
+            OutletSideX Outlet = template.outlet ? aOutlet : OutletSideX.None;
 
             return GetTagValues( new TagKey(tag, Serie, Size, Side, Outlet) );
             
@@ -371,7 +371,7 @@ namespace AirCon.Data
         /// A text counts as a drawing tag when any template exists for it, whatever the series or
         /// size.
         /// </summary>
-        public static Boolean IsDrawingTag(string text) 
+        public static bool IsDrawingTag(string text) 
         {
             if (TagData.Count == 0)
                 LoadTagData();
@@ -409,7 +409,7 @@ namespace AirCon.Data
             return GetFanValues(new FanKey(aSerie, aSize, aAlt));
         }
 
-        public static Boolean HasSpecialFan(AggSeries aSerie, string aSize)
+        public static bool HasSpecialFan(AggSeries aSerie, string aSize)
         {
             // A special fan exists only when its entry has a count above zero. A missing entry
             // counts as none.
@@ -550,7 +550,7 @@ namespace AirCon.Data
             // Lookup by exact size first. If that fails, the series and type entry with an empty
             // size is used as a size-independent default. If neither exists, the type's default is
             // returned.
-            Boolean found = FilterData.TryGetValue(key, out Values);
+            bool found = FilterData.TryGetValue(key, out Values);
             if (!found)
                 FilterData.TryGetValue(new FilterKey(key.serie, "", key.type), out Values);
 
@@ -654,7 +654,7 @@ namespace AirCon.Data
         /// Found values are copied into the caller's object through Assign, so aSound must already
         /// exist. A null or empty id returns false without loading the table.
         /// </summary>
-        public static Boolean TryGetSoundFromTable(String aNo, SoundData aSound)
+        public static bool TryGetSoundFromTable(String aNo, SoundData aSound)
         {
             if (String.IsNullOrEmpty(aNo))
                 return false;

@@ -468,16 +468,6 @@ namespace AirCon.Data
         }
     }
 
-    public static class EbmPapst
-    {
-        public static AirCon.Suppliers.EbmPapst connection = new AirCon.Suppliers.EbmPapst();
-    }
-
-    public static class Gebhardt
-    {
-        public static AirCon.Suppliers.Gebhardt connection = new AirCon.Suppliers.Gebhardt();
-    }
-
     public struct FanSelectKey
     {
         public AggSeries serie;

@@ -111,7 +111,7 @@ namespace AirCon.Data
         private static OutletSideX DrawingOutletSide(OutletSide side)
         {
             // Side and SideCustom outlets draw on the right; every other outlet draws on the left.
-            return side == OutletSide.Side || side == OutletSide.SideCustom ? OutletSideX.Right : OutletSideX.Left;
+            return side == OutletSide.Side || side == OutletSide.SideCustom ? OutletSideX.Side : OutletSideX.Top;
         }
     }
 }

@@ -191,4 +191,241 @@ namespace PromasterApi
         public string Drawing { get { return _drawing; } }
         public string Pcode { get { return _pcode; } }
     }
+
+    /// <summary>
+    /// Immutable article row; several rows may share one code.
+    /// </summary>
+    public class Ct_ArticlesRow
+    {
+        private readonly string _code;
+        private readonly string _artno;
+        private readonly string _configurationFilter;
+        private readonly string _text;
+        private readonly string _translate;
+        private readonly decimal _weight;
+
+        public Ct_ArticlesRow(Dictionary<string, string> raw)
+        {
+            _code = raw["code"];
+            _artno = raw["artno"];
+            _configurationFilter = raw["configurationFilter"];
+            _text = raw["text"];
+            _translate = raw["translate"];
+            _weight = Convert.ToDecimal(raw["weight"], CultureInfo.InvariantCulture);
+        }
+
+        public string Code { get { return _code; } }
+        public string Artno { get { return _artno; } }
+        public string ConfigurationFilter { get { return _configurationFilter; } }
+        public string Text { get { return _text; } }
+        public string Translate { get { return _translate; } }
+        public decimal Weight { get { return _weight; } }
+    }
+
+    /// <summary>
+    /// Immutable coil row; serie and type hold the enum descriptions, size a comma list of product codes.
+    /// </summary>
+    public class Ct_CoilsRow
+    {
+        private readonly string _serie;
+        private readonly string _type;
+        private readonly string _size;
+        private readonly string _code;
+        private readonly string _artno;
+        private readonly int _count;
+        private readonly string _soundId;
+
+        public Ct_CoilsRow(Dictionary<string, string> raw)
+        {
+            _serie = raw["serie"];
+            _type = raw["type"];
+            _size = raw["size"];
+            _code = raw["code"];
+            _artno = raw["artno"];
+            _count = Convert.ToInt32(raw["count"]);
+            _soundId = raw["soundid"];
+        }
+
+        public string Serie { get { return _serie; } }
+        public string Type { get { return _type; } }
+        public string Size { get { return _size; } }
+        public string Code { get { return _code; } }
+        public string Artno { get { return _artno; } }
+        public int Count { get { return _count; } }
+        public string SoundId { get { return _soundId; } }
+    }
+
+    /// <summary>
+    /// Immutable drawing-tag row; side, outlet and layer hold the enum names.
+    /// </summary>
+    public class Ct_TemplatesRow
+    {
+        private readonly string _tag;
+        private readonly string _size;
+        private readonly string _side;
+        private readonly string _outlet;
+        private readonly string _text;
+        private readonly string _layer;
+
+        public Ct_TemplatesRow(Dictionary<string, string> raw)
+        {
+            _tag = raw["tag"];
+            _size = raw["size"];
+            _side = raw["side"];
+            _outlet = raw["outlet"];
+            _text = raw["text"];
+            _layer = raw["layer"];
+        }
+
+        public string Tag { get { return _tag; } }
+        public string Size { get { return _size; } }
+        public string Side { get { return _side; } }
+        public string Outlet { get { return _outlet; } }
+        public string Text { get { return _text; } }
+        public string Layer { get { return _layer; } }
+    }
+
+    /// <summary>
+    /// Immutable fan-code row: the product-code digits of a fan.
+    /// </summary>
+    public class Ct_FanCodesRow
+    {
+        private readonly string _fan;
+        private readonly string _tf;
+        private readonly string _ff;
+        private readonly string _tft;
+        private readonly string _fft;
+
+        public Ct_FanCodesRow(Dictionary<string, string> raw)
+        {
+            _fan = raw["fan"];
+            _tf = raw["tf"];
+            _ff = raw["ff"];
+            _tft = raw["tft"];
+            _fft = raw["fft"];
+        }
+
+        public string Fan { get { return _fan; } }
+        public string Tf { get { return _tf; } }
+        public string Ff { get { return _ff; } }
+        public string Tft { get { return _tft; } }
+        public string Fft { get { return _fft; } }
+    }
+
+    /// <summary>
+    /// Immutable filter row; a, b and c are the pressure-drop coefficients.
+    /// </summary>
+    public class Ct_FiltersRow
+    {
+        private readonly string _type;
+        private readonly string _size;
+        private readonly decimal _area;
+        private readonly decimal _a;
+        private readonly decimal _b;
+        private readonly decimal _c;
+        private readonly string _artno;
+        private readonly string _soundId;
+        private readonly decimal _weight;
+
+        public Ct_FiltersRow(Dictionary<string, string> raw)
+        {
+            _type = raw["type"];
+            _size = raw["size"];
+            _area = Convert.ToDecimal(raw["area"], CultureInfo.InvariantCulture);
+            _a = Convert.ToDecimal(raw["a"], CultureInfo.InvariantCulture);
+            _b = Convert.ToDecimal(raw["b"], CultureInfo.InvariantCulture);
+            _c = Convert.ToDecimal(raw["c"], CultureInfo.InvariantCulture);
+            _artno = raw["artno"];
+            _soundId = raw["soundid"];
+            _weight = Convert.ToDecimal(raw["weight"], CultureInfo.InvariantCulture);
+        }
+
+        public string Type { get { return _type; } }
+        public string Size { get { return _size; } }
+        public decimal Area { get { return _area; } }
+        public decimal A { get { return _a; } }
+        public decimal B { get { return _b; } }
+        public decimal C { get { return _c; } }
+        public string Artno { get { return _artno; } }
+        public string SoundId { get { return _soundId; } }
+        public decimal Weight { get { return _weight; } }
+    }
+
+    /// <summary>
+    /// Immutable sound row: a level in dB per octave band.
+    /// </summary>
+    public class Ct_SoundRow
+    {
+        private readonly string _soundId;
+        private readonly double _f63;
+        private readonly double _f125;
+        private readonly double _f250;
+        private readonly double _f500;
+        private readonly double _f1000;
+        private readonly double _f2000;
+        private readonly double _f4000;
+        private readonly double _f8000;
+
+        public Ct_SoundRow(Dictionary<string, string> raw)
+        {
+            _soundId = raw["soundid"];
+            _f63 = Convert.ToDouble(raw["f63"], CultureInfo.InvariantCulture);
+            _f125 = Convert.ToDouble(raw["f125"], CultureInfo.InvariantCulture);
+            _f250 = Convert.ToDouble(raw["f250"], CultureInfo.InvariantCulture);
+            _f500 = Convert.ToDouble(raw["f500"], CultureInfo.InvariantCulture);
+            _f1000 = Convert.ToDouble(raw["f1000"], CultureInfo.InvariantCulture);
+            _f2000 = Convert.ToDouble(raw["f2000"], CultureInfo.InvariantCulture);
+            _f4000 = Convert.ToDouble(raw["f4000"], CultureInfo.InvariantCulture);
+            _f8000 = Convert.ToDouble(raw["f8000"], CultureInfo.InvariantCulture);
+        }
+
+        public string SoundId { get { return _soundId; } }
+        public double F63 { get { return _f63; } }
+        public double F125 { get { return _f125; } }
+        public double F250 { get { return _f250; } }
+        public double F500 { get { return _f500; } }
+        public double F1000 { get { return _f1000; } }
+        public double F2000 { get { return _f2000; } }
+        public double F4000 { get { return _f4000; } }
+        public double F8000 { get { return _f8000; } }
+    }
+
+    /// <summary>
+    /// Immutable climate row; dut is kept as invariant-culture text.
+    /// </summary>
+    public class Ct_ClimateDataRow
+    {
+        private readonly string _city;
+        private readonly string _dut;
+
+        public Ct_ClimateDataRow(Dictionary<string, string> raw)
+        {
+            _city = raw["city"];
+            _dut = raw["dut"];
+        }
+
+        public string City { get { return _city; } }
+        public string Dut { get { return _dut; } }
+    }
+
+    /// <summary>
+    /// Immutable text row: a named text in one language.
+    /// </summary>
+    public class TextRow
+    {
+        private readonly string _name;
+        private readonly string _language;
+        private readonly string _text;
+
+        public TextRow(Dictionary<string, string> raw)
+        {
+            _name = raw["name"];
+            _language = raw["language"];
+            _text = raw["text"];
+        }
+
+        public string Name { get { return _name; } }
+        public string Language { get { return _language; } }
+        public string Text { get { return _text; } }
+    }
 }

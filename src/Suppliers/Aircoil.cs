@@ -244,10 +244,6 @@ namespace AirCon.Suppliers
                         case AirCon.Data.MountTypes.Normal:
                             indata.DripTray = (indata.Function_ == "DX" ? "D1" : "D1");
                             break;
-                        case AirCon.Data.MountTypes.Freestanding:
-                        case AirCon.Data.MountTypes.Hanging:
-                            indata.DripTray = "DH";
-                            break;
                     }
                     indata.DripTrayMaterial = (indata.Function_ == "DX" ? "AISI304" : "FEZN");
                     break;

@@ -9,6 +9,8 @@ namespace AirCon.Suppliers
     //Interface for EbmPapst Calculator Dll
     public class EbmPapst
     {
+        public static EbmPapst connection = new EbmPapst();
+
         //Delegate declaration. Allows to update application interface from dll class.
         public delegate void CallBackFunc();
 

@@ -9,6 +9,8 @@ namespace AirCon.Suppliers
 {
     public class Gebhardt
     {
+        public static Gebhardt connection = new Gebhardt();
+
         public delegate void CallBackFunc();
 
         public double MinReserve = 5.0; //Reservmotor

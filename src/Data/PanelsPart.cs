@@ -1,6 +1,6 @@
 namespace AirCon.Data
 {
-    class CasePart :BasePart
+    class PanelsPart :BasePart
     {
         public override string PartName { get { return "Stomme"; } }
         /// <summary>
@@ -8,12 +8,12 @@ namespace AirCon.Data
         /// comes back unchanged.
         /// </summary>
         public override string ArtNo { get { return airdimdata.AggSize.Replace("Zize", "CASE"); } }
-        public CasePart(AirDimData Data):base(null,Data)
+        public PanelsPart(AirDimData Data):base(null,Data)
         {
             // Returning early here has no effect, because the constructor does nothing after it.
             if (Data == null) return;
         }
-        public CasePart():this(null){}
+        public PanelsPart():this(null){}
 
         public override string SoundId
         {

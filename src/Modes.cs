@@ -1,0 +1,8 @@
+namespace AirCon
+{
+    public enum ProgramModes { Normal, Advanced }
+
+    public enum DataModes { Normal, Tester }
+
+    public enum PriceModes { Disabled, Enabled }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AirCon.Tests
+{
+    /// <summary>
+    /// Starts the product-data stand-in on the address in App.config (unless it already answers)
+    /// and downloads the data the way Program.Main does.
+    /// </summary>
+    public class ProductData : IDisposable
+    {
+        private readonly Process server;
+
+        public ProductData()
+        {
+            var url = new Uri(PromasterApi.StaticDataManager.ServiceUrl);
+            if (!Answers(url))
+            {
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "AirCon.csproj")))
+                    root = Path.GetDirectoryName(root);
+                server = Process.Start(new ProcessStartInfo("python3", "stubs/productdata/server.py " + url.Port) { WorkingDirectory = root, UseShellExecute = false });
+                for (int i = 0; i < 50 && !Answers(url); i++)
+                    System.Threading.Thread.Sleep(100);
+            }
+            PromasterApi.StaticDataManager.DownloadJson("Default");
+        }
+
+        private static bool Answers(Uri url)
+        {
+            try
+            {
+                using (var client = new WebClient())
+                    client.DownloadString(url + "products?account=Default");
+                return true;
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (server != null && !server.HasExited)
+                server.Kill();
+        }
+    }
+
+    [CollectionDefinition("ProductData")]
+    public class ProductDataCollection : ICollectionFixture<ProductData>
+    {
+    }
+}
