@@ -257,7 +257,7 @@ namespace AirCon.Reports
             }
             temp.Add(new ModulaReportRow(_("Vätsketyp"), EnumConverterEx.GetEnumDescription(cp.FluidType), "", ""));
             // The antifreeze share is shown only for non-water fluids with a positive percentage.
-            if (cp.FluidType != FluidTypes.water && cp.FluidPercent > 0) temp.Add(new ModulaReportRow(_("Frostskyddshalt"), cp.FluidPercent.ToString("N0") + " %", "", ""));
+            if (cp.FluidType != FluidTypes.Water && cp.FluidPercent > 0) temp.Add(new ModulaReportRow(_("Frostskyddshalt"), cp.FluidPercent.ToString("N0") + " %", "", ""));
             temp.Add(new ModulaReportRow(_("Vätsketemperatur in / ut"), cp.FluidInTempObt.ToString("N1") + " °C / " + cp.FluidOutTempObt.ToString("N1") + " °C"));
             temp.Add(new ModulaReportRow(_("Vätsketryckfall per batteri"), cp.FluidPressureDrop.ToString("N1") + " kPa"));
             temp.Add(new ModulaReportRow(_("Vätskeflöde per batteri") + " / " + _("Anslutning"), cp.FluidFlowObt.ToString("N2") + " l/s" + " / " + cp.ConnIn));
@@ -447,7 +447,7 @@ namespace AirCon.Reports
                 {
                     // The fluid description gets a percentage only for non-water fluids with a
                     // positive share. Water just gets a trailing space.
-                    string hh = EnumConverterEx.GetEnumDescription(h.FluidType) + " " + (h.FluidType == FluidTypes.water || h.FluidPercent <= 0 ? "" : h.FluidPercent.ToString("N0") + " %");
+                    string hh = EnumConverterEx.GetEnumDescription(h.FluidType) + " " + (h.FluidType == FluidTypes.Water || h.FluidPercent <= 0 ? "" : h.FluidPercent.ToString("N0") + " %");
                     temp.Add(new BaseReportRow(_("Tin/Tut"), _("Värmebatteri"), "Värmeeffekt -", h.NominalCapacity.ToString("N1") + " kW - " + h.AirInTemp.ToString("N1") + "/" + h.AirOutTempObt.ToString("N1"), "°C"));
                     temp.Add(new BaseReportRow("Tin/Tut", hh, _("Vätskeflöde -"), (h.FluidFlowObt * h.Count).ToString("N2") + " l/s - " + h.FluidInTempObt.ToString("N1") + "/" + h.FluidOutTempObt.ToString("N1"), "°C"));
                     temp.Add(new BaseReportRow(_("vätsketryckfall"), "", _("Röranslutning -"), h.ConnIn + " - " + h.FluidPressureDrop.ToString("N1"), "kPa"));
@@ -458,7 +458,7 @@ namespace AirCon.Reports
 
                 if (c != null)
                 {
-                    string cc = EnumConverterEx.GetEnumDescription(c.FluidType) + " " + (c.FluidType == FluidTypes.water || c.FluidPercent <= 0 ? "" : c.FluidPercent.ToString("N0") + " %");
+                    string cc = EnumConverterEx.GetEnumDescription(c.FluidType) + " " + (c.FluidType == FluidTypes.Water || c.FluidPercent <= 0 ? "" : c.FluidPercent.ToString("N0") + " %");
                     temp.Add(new BaseReportRow(_("Tin/Tut"), _("Kylbatteri"), "Kyleffekt -", c.NominalCapacity.ToString("N1") + " kW - " + c.AirInTemp.ToString("N1") + "/" + c.AirOutTempObt.ToString("N1"), "°C"));
                     temp.Add(new BaseReportRow(_("Tin/Tut"), cc, _("Vätskeflöde -"), (c.FluidFlowObt * c.Count).ToString("N2") + " l/s - " + c.FluidInTempObt.ToString("N1") + "/" + c.FluidOutTempObt.ToString("N1"), "°C"));
                     temp.Add(new BaseReportRow(_("vätsketryckfall"), "", _("Röranslutning -"), c.ConnIn + " - " + c.FluidPressureDrop.ToString("N1"), "kPa"));
@@ -599,12 +599,8 @@ namespace AirCon.Reports
                 temp.AddRange(GetMaterialData(ahu.airdimdata.AggSerie, ahu.ExhaustStream));
                 if (temp.Count > i) temp[i].Caption = Bold(_("Frånluft"));
                 string cs = EnumConverterEx.GetEnumDescription(ahu.airdimdata.ControlSystem);
-                // Both matrix and climatix get the same Climatix suffix appended to the enum
-                // description.
                 switch (ahu.airdimdata.ControlSystem)
                 {
-                    case ControlSystems.matrix:
-                    case ControlSystems.climatix: cs += ", Siemens Climatix inkl. avfrostningsfunktion"; break;
                 }
 
                 temp.Add(new MaterialReportRow(Bold(_("Styrsystem")), cs, ""));
@@ -719,10 +715,10 @@ namespace AirCon.Reports
         private string GetDampers()
         {
             string res = "";
-            if (ahu.airdimdata.OutdoorDamper != AccessorySize.Void) res = "uteluft";
-            if (ahu.airdimdata.ExtractDamper != AccessorySize.Void) res += (res != "" ? ", " : "") + "avluft";
-            if (ahu.airdimdata.SupplyDamper != AccessorySize.Void) res += (res != "" ? ", " : "") + "tilluft";
-            if (ahu.airdimdata.ExhaustDamper != AccessorySize.Void) res += (res != "" ? ", " : "") + "frånluft";
+            if (ahu.airdimdata.OutdoorDamper != MountTypes.None) res = "uteluft";
+            if (ahu.airdimdata.ExtractDamper != MountTypes.None) res += (res != "" ? ", " : "") + "avluft";
+            if (ahu.airdimdata.SupplyDamper != MountTypes.None) res += (res != "" ? ", " : "") + "tilluft";
+            if (ahu.airdimdata.ExhaustDamper != MountTypes.None) res += (res != "" ? ", " : "") + "frånluft";
             return res;
         }
     }
