@@ -39,24 +39,24 @@ namespace AirCon.Suppliers
         /// </summary>
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
         public static extern int SET_XML_PATH_PC(
-            [MarshalAs(UnmanagedType.AnsiBStr)] string fanDescription);
+            [MarshalAs(UnmanagedType.LPStr)] string fanDescription);
 
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
         public static extern int GET_PRODUCTS_PC(
-            [MarshalAs(UnmanagedType.AnsiBStr)] ref string fanDescription);
+            [MarshalAs(UnmanagedType.LPStr)] ref string fanDescription);
 
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
         public static extern int GET_TECHNICAL_DATA_PC(
-            [MarshalAs(UnmanagedType.AnsiBStr)] string fanDescription,
+            [MarshalAs(UnmanagedType.LPStr)] string fanDescription,
             ref string buffer);
 
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
         public static extern int GET_CALCULATION_FAN_ALONE_PC(
-            [MarshalAs(UnmanagedType.AnsiBStr)] string fanDescription,
+            [MarshalAs(UnmanagedType.LPStr)] string fanDescription,
             ref string buffer);
 
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
-        public static extern int GET_FAN_CURVE([MarshalAs(UnmanagedType.AnsiBStr)] string InputString, ref string OutputString);
+        public static extern int GET_FAN_CURVE([MarshalAs(UnmanagedType.LPStr)] string InputString, ref string OutputString);
 
         [DllImport(@"_ThirdParty\Calculators\EbmPapst\EbmPapstFan.dll", CharSet = CharSet.Ansi, ExactSpelling = false, CallingConvention = CallingConvention.StdCall)]
         static extern int GetDLLVersion();

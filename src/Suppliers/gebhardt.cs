@@ -49,7 +49,7 @@ namespace AirCon.Suppliers
             {
                 // The relative path is resolved against the current working directory, because
                 // UseShellExecute is false.
-                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(@"_ThirdParty\Calculators\gebhardt\proselecta2_webservice.exe");
+                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(System.IO.Path.GetFullPath(@"_ThirdParty\Calculators\gebhardt\proselecta2_webservice.exe".Replace('\\', System.IO.Path.DirectorySeparatorChar)));
                 psi.UseShellExecute = false;
                 System.Diagnostics.Process.Start(psi);
             }

@@ -18,12 +18,21 @@ namespace AirCon.Tests
 
         public ProductData()
         {
+            // Tests run on pool threads and block them; the web service client needs free ones.
+            System.Threading.ThreadPool.SetMinThreads(16, 16);
+            // The program runs from its own output folder, where the build puts the calculators.
+            string root = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            string output = "";
+            while (!File.Exists(Path.Combine(root, "AirCon.csproj")))
+            {
+                output = Path.Combine(Path.GetFileName(root), output);
+                root = Path.GetDirectoryName(root);
+            }
+            Environment.CurrentDirectory = Path.Combine(root, output.Substring(output.IndexOf("bin")));
+
             var url = new Uri(PromasterApi.StaticDataManager.ServiceUrl);
             if (!Answers(url))
             {
-                string root = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(root, "AirCon.csproj")))
-                    root = Path.GetDirectoryName(root);
                 server = Process.Start(new ProcessStartInfo("python3", "stubs/productdata/server.py " + url.Port) { WorkingDirectory = root, UseShellExecute = false });
                 for (int i = 0; i < 50 && !Answers(url); i++)
                     System.Threading.Thread.Sleep(100);
@@ -49,6 +58,8 @@ namespace AirCon.Tests
         {
             if (server != null && !server.HasExited)
                 server.Kill();
+            // The fan web service that gebhardt.cs starts outlives the calculation.
+            Process.Start(new ProcessStartInfo("pkill", "-f proselecta2_webservice") { UseShellExecute = false }).WaitForExit();
         }
     }
 
