@@ -119,6 +119,8 @@ namespace WW.Cad.Model.Entities
         public DxfModel Model { get; internal set; }
         /// <summary>Line end points, polyline vertices, or a text's insertion point.</summary>
         public List<Point2D> Points { get; private set; }
+        /// <summary>For a drawn copy of a block entity: the insert it belongs to.</summary>
+        public DxfEntity Source { get; internal set; }
 
         public DxfEntity()
         {
@@ -162,7 +164,9 @@ namespace WW.Cad.Model.Entities
             var line = new DxfEntity { EntityType = "LINE", Layer = Layer, Model = Model };
             line.Points.Add(Points[1]);
             line.Points.Add(Points[2]);
-            var text = new DxfMText { EntityType = "MTEXT", Layer = Layer, Model = Model, Text = Text, Height = 2.5 };
+            // The text height follows the measured length.
+            double length = System.Math.Sqrt(System.Math.Pow(Points[2].X - Points[1].X, 2) + System.Math.Pow(Points[2].Y - Points[1].Y, 2));
+            var text = new DxfMText { EntityType = "MTEXT", Layer = Layer, Model = Model, Text = Text, Height = System.Math.Max(2.5, length / 40) };
             text.Points.Add(Points[0]);
             block.Entities.Add(line);
             block.Entities.Add(text);
@@ -308,7 +312,7 @@ namespace WW.Cad.Drawing
         /// </summary>
         public static Bitmap CreateAutoSizedBitmap(DxfModel model, Matrix4D transform, GraphicsConfig config, Size size)
         {
-            var bmp = new Bitmap(System.Math.Max(size.Width, 1), System.Math.Max(size.Height, 1));
+            var bmp = new Bitmap(System.Math.Max(size.Width, 21), System.Math.Max(size.Height, 21));
             using (Graphics g = Graphics.FromImage(bmp))
                 Draw(g, model, transform, config, new Rectangle(Point.Empty, bmp.Size));
             return bmp;
@@ -319,18 +323,9 @@ namespace WW.Cad.Drawing
             Color back = Color.FromArgb(config.BackColor.Argb);
             Color fore = back.GetBrightness() > 0.5 ? Color.Black : Color.White;
             g.Clear(back);
-            var shapes = new List<DxfEntity>();
-            Collect(model, model.Entities, shapes, 0);
-            var points = shapes.SelectMany(e => e.Points).Select(p => transform.Transform(p.X, p.Y)).ToList();
-            if (points.Count == 0)
-                return;
-            float minX = points.Min(p => p.X), maxX = points.Max(p => p.X), minY = points.Min(p => p.Y), maxY = points.Max(p => p.Y);
-            float scale = System.Math.Min((area.Width - 20) / System.Math.Max(maxX - minX, 1e-6f), (area.Height - 20) / System.Math.Max(maxY - minY, 1e-6f));
-            Func<Point2D, PointF> map = p =>
-            {
-                PointF t = transform.Transform(p.X, p.Y);
-                return new PointF(area.Left + 10 + (t.X - minX) * scale, area.Bottom - 10 - (t.Y - minY) * scale);
-            };
+            float scale;
+            Func<Point2D, PointF> map;
+            List<DxfEntity> shapes = Fit(model, transform, area, out scale, out map);
             using (var pen = new Pen(fore))
             using (var brush = new SolidBrush(fore))
                 foreach (DxfEntity e in shapes)
@@ -343,6 +338,47 @@ namespace WW.Cad.Drawing
                         for (int i = 0; i + 1 < e.Points.Count; i++)
                             g.DrawLine(pen, map(e.Points[i]), map(e.Points[i + 1]));
                 }
+        }
+
+        /// <summary>
+        /// The visible entity nearest to a point of the drawn area, within the tolerance in pixels.
+        /// </summary>
+        public static DxfEntity EntityAt(DxfModel model, Matrix4D transform, Rectangle area, PointF point, float tolerance)
+        {
+            float scale;
+            Func<Point2D, PointF> map;
+            DxfEntity best = null;
+            double bestDistance = tolerance;
+            foreach (DxfEntity e in Fit(model, transform, area, out scale, out map))
+                foreach (Point2D p in e.Points)
+                {
+                    PointF q = map(p);
+                    double distance = System.Math.Sqrt((q.X - point.X) * (q.X - point.X) + (q.Y - point.Y) * (q.Y - point.Y));
+                    if (distance <= bestDistance)
+                    {
+                        bestDistance = distance;
+                        best = e.Source ?? e;
+                    }
+                }
+            return best;
+        }
+
+        /// <summary>The visible entities and the mapping that fits them into the area.</summary>
+        private static List<DxfEntity> Fit(DxfModel model, Matrix4D transform, Rectangle area, out float scale, out Func<Point2D, PointF> map)
+        {
+            var shapes = new List<DxfEntity>();
+            Collect(model, model.Entities, shapes, 0);
+            var points = shapes.SelectMany(e => e.Points).Select(p => transform.Transform(p.X, p.Y)).ToList();
+            float minX = points.Count > 0 ? points.Min(p => p.X) : 0, maxX = points.Count > 0 ? points.Max(p => p.X) : 1;
+            float minY = points.Count > 0 ? points.Min(p => p.Y) : 0, maxY = points.Count > 0 ? points.Max(p => p.Y) : 1;
+            float s = System.Math.Min((area.Width - 20) / System.Math.Max(maxX - minX, 1e-6f), (area.Height - 20) / System.Math.Max(maxY - minY, 1e-6f));
+            scale = s;
+            map = p =>
+            {
+                PointF t = transform.Transform(p.X, p.Y);
+                return new PointF(area.Left + 10 + (t.X - minX) * s, area.Bottom - 10 - (t.Y - minY) * s);
+            };
+            return shapes;
         }
 
         /// <summary>
@@ -368,6 +404,7 @@ namespace WW.Cad.Drawing
                         DxfEntity moved = c is DxfMText ? new DxfMText { Text = ((DxfMText)c).Text, Height = ((DxfMText)c).Height } : new DxfEntity();
                         moved.EntityType = c.EntityType;
                         moved.Layer = c.Layer;
+                        moved.Source = e;
                         moved.Points.AddRange(c.Points.Select(p => new Point2D(p.X + e.Points[0].X, p.Y + e.Points[0].Y)));
                         result.Add(moved);
                     }
