@@ -59,7 +59,13 @@ namespace AirCon.Tests
             if (server != null && !server.HasExited)
                 server.Kill();
             // The fan web service that gebhardt.cs starts outlives the calculation.
-            Process.Start(new ProcessStartInfo("pkill", "-f proselecta2_webservice") { UseShellExecute = false }).WaitForExit();
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                int pid;
+                string cmdline = Path.Combine(dir, "cmdline");
+                if (int.TryParse(Path.GetFileName(dir), out pid) && File.Exists(cmdline) && File.ReadAllText(cmdline).Contains("proselecta2_webservice"))
+                    try { Process.GetProcessById(pid).Kill(); } catch (Exception) { }
+            }
         }
     }
 
