@@ -31,8 +31,6 @@ namespace AirCon
 
         public AirDimData CurrentUnit { get { return currentUnit; } }
 
-        public Panel PagePanel { get { return pagePanel; } }
-
         public void ShowPCode()
         {
             statusLabelPCode.Text = currentUnit != null ? currentUnit.ProductCode : "";

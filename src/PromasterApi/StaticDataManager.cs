@@ -34,13 +34,8 @@ namespace PromasterApi
             {
                 client.Encoding = Encoding.UTF8;
                 string json = client.DownloadString(ServiceUrl + "products?account=" + Uri.EscapeDataString(account));
-                Load(json);
+                products = JsonConvert.DeserializeObject<List<RawProduct>>(json) ?? new List<RawProduct>();
             }
-        }
-
-        public static void Load(string json)
-        {
-            products = JsonConvert.DeserializeObject<List<RawProduct>>(json) ?? new List<RawProduct>();
         }
 
         /// <summary>
