@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using AirCon.Data;
+using AirCon.Pages;
 
 namespace AirCon
 {
@@ -16,7 +17,13 @@ namespace AirCon
 
         private AirDimData currentUnit;
 
-        private Panel pagePanel;
+        private TabControl pagePanel;
+        private TabPage tabSerie;
+        private TabPage tabConfig;
+        private TabPage tabTechData;
+        private FlowLayoutPanel seriePanel;
+        private ConfigPage configPage;
+        private PropertyGrid propertyGrid1;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel statusLabelPCode;
         private ToolStripProgressBar progressBar1;
@@ -26,7 +33,64 @@ namespace AirCon
         {
             InitializeComponent();
             currentUnit = AHUX.AddNewAggregate();
+            foreach (AggSeries serie in new AggSeries[] { AggSeries.ZizeI, AggSeries.ZizeIa, AggSeries.ZizeT })
+            {
+                Button button = new Button();
+                button.Size = new System.Drawing.Size(160, 60);
+                button.Text = EnumConverterEx.GetEnumDescription(serie);
+                button.Tag = serie;
+                button.Click += new EventHandler(serieButton_Click);
+                seriePanel.Controls.Add(button);
+            }
             ShowPCode();
+        }
+
+        /// <summary>
+        /// Sets the series of the current unit and shows its configuration. A size of another
+        /// series does not stay chosen.
+        /// </summary>
+        public void SelectSerie(AggSeries serie)
+        {
+            if (currentUnit.AggSerie != serie)
+                currentUnit.AggSize = "";
+            currentUnit.AggSerie = serie;
+            configPage.Data = currentUnit;
+            propertyGrid1.SelectedObject = currentUnit;
+            currentUnit.ActiveGrid = propertyGrid1;
+            AHUX.Changed = true;
+            pagePanel.SelectedTab = tabConfig;
+            ShowPCode();
+        }
+
+        private void serieButton_Click(object sender, EventArgs e)
+        {
+            SelectSerie((AggSeries)((Button)sender).Tag);
+        }
+
+        private void pagePanel_Selecting(object sender, TabControlCancelEventArgs e)
+        {
+            // The unit is configured only once its series is chosen.
+            if (e.TabPage != tabSerie && configPage.Data == null)
+                e.Cancel = true;
+        }
+
+        private void configPage_ValueChanged(object sender, EventArgs e)
+        {
+            AHUX.Changed = true;
+            propertyGrid1.Refresh();
+            ShowPCode();
+        }
+
+        private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+        {
+            configPage.CalcDependent_DataChanged(propertyGrid1, e);
+        }
+
+        private void Form1_Shown(object sender, EventArgs e)
+        {
+            // The trace window opens after the main window, which stays the first open form.
+            if (Program.ProgramMode == ProgramModes.Advanced)
+                new TraceForm().Show(this);
         }
 
         public AirDimData CurrentUnit { get { return currentUnit; } }
@@ -74,7 +138,13 @@ namespace AirCon
 
         private void InitializeComponent()
         {
-            this.pagePanel = new System.Windows.Forms.Panel();
+            this.pagePanel = new System.Windows.Forms.TabControl();
+            this.tabSerie = new System.Windows.Forms.TabPage();
+            this.tabConfig = new System.Windows.Forms.TabPage();
+            this.tabTechData = new System.Windows.Forms.TabPage();
+            this.seriePanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.configPage = new AirCon.Pages.ConfigPage();
+            this.propertyGrid1 = new System.Windows.Forms.PropertyGrid();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.statusLabelPCode = new System.Windows.Forms.ToolStripStatusLabel();
             this.progressBar1 = new System.Windows.Forms.ToolStripProgressBar();
@@ -84,8 +154,47 @@ namespace AirCon
             // 
             // pagePanel
             // 
+            this.pagePanel.Controls.Add(this.tabSerie);
+            this.pagePanel.Controls.Add(this.tabConfig);
+            this.pagePanel.Controls.Add(this.tabTechData);
             this.pagePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pagePanel.Name = "pagePanel";
+            this.pagePanel.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.pagePanel_Selecting);
+            // 
+            // tabSerie
+            // 
+            this.tabSerie.Controls.Add(this.seriePanel);
+            this.tabSerie.Name = "tabSerie";
+            this.tabSerie.Text = "Serie";
+            // 
+            // seriePanel
+            // 
+            this.seriePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.seriePanel.Name = "seriePanel";
+            this.seriePanel.Padding = new System.Windows.Forms.Padding(20);
+            // 
+            // tabConfig
+            // 
+            this.tabConfig.Controls.Add(this.configPage);
+            this.tabConfig.Name = "tabConfig";
+            this.tabConfig.Text = "Konfigurering";
+            // 
+            // configPage
+            // 
+            this.configPage.Name = "configPage";
+            this.configPage.ValueChanged += new System.EventHandler(this.configPage_ValueChanged);
+            // 
+            // tabTechData
+            // 
+            this.tabTechData.Controls.Add(this.propertyGrid1);
+            this.tabTechData.Name = "tabTechData";
+            this.tabTechData.Text = "Teknisk data";
+            // 
+            // propertyGrid1
+            // 
+            this.propertyGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.propertyGrid1.Name = "propertyGrid1";
+            this.propertyGrid1.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.propertyGrid1_PropertyValueChanged);
             // 
             // statusStrip1
             // 
@@ -111,12 +220,13 @@ namespace AirCon
             // 
             // Form1
             // 
-            this.ClientSize = new System.Drawing.Size(1200, 800);
+            this.ClientSize = new System.Drawing.Size(1240, 880);
             this.Controls.Add(this.pagePanel);
             this.Controls.Add(this.statusStrip1);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "AirCon";
+            this.Shown += new System.EventHandler(this.Form1_Shown);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);

@@ -144,8 +144,8 @@ namespace AirCon.Controls
         {
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.edHours = new AirCon.Configurator.Controls.NumericEditBox();
-            this.edDUT = new AirCon.Configurator.Controls.NumericEditBox();
+            this.edHours = new AirCon.Controls.NumericEditBox();
+            this.edDUT = new AirCon.Controls.NumericEditBox();
             this.comboBoxCity = new System.Windows.Forms.ComboBox();
             this.comboBoxHours = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.edHours)).BeginInit();

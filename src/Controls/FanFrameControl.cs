@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 using AirCon.Data;
-using AirCon.Configurator.Common;
 using AirCon.Configurator.Controls;
 using AirCon.Pages;
 
@@ -195,8 +194,8 @@ namespace AirCon.Controls
         private void InitializeComponent()
         {
             this.enumComboSupplier = new EnumCombo();
-            this.numericEditBoxMin = new AirCon.Configurator.Controls.NumericEditBox();
-            this.numericEditBoxMax = new AirCon.Configurator.Controls.NumericEditBox();
+            this.numericEditBoxMin = new AirCon.Controls.NumericEditBox();
+            this.numericEditBoxMax = new AirCon.Controls.NumericEditBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();

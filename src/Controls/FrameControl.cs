@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using AirCon.Data;
+using AirCon.Configurator.Controls;
 
 namespace AirCon.Controls
 {
@@ -82,6 +83,57 @@ namespace AirCon.Controls
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The bold caption at the top of a frame.
+        /// </summary>
+        protected static Label NewCaption(string text)
+        {
+            Label label = new Label();
+            label.Dock = DockStyle.Top;
+            label.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
+            label.Size = new Size(146, 17);
+            label.Text = text;
+            label.TextAlign = ContentAlignment.TopCenter;
+            return label;
+        }
+
+        protected static Label NewLabel(string text, int x, int y)
+        {
+            Label label = new Label();
+            label.Location = new Point(x, y);
+            label.Size = new Size(50, 16);
+            label.Text = text;
+            label.TextAlign = ContentAlignment.MiddleCenter;
+            return label;
+        }
+
+        protected static NumericEditBox NewBox(int x, int y, decimal maximum, int tabIndex)
+        {
+            NumericEditBox box = new NumericEditBox();
+            box.BorderStyle = BorderStyle.FixedSingle;
+            box.Font = new Font("Microsoft Sans Serif", 9.75F);
+            box.Location = new Point(x, y);
+            box.Maximum = maximum;
+            box.Size = new Size(50, 22);
+            box.TabIndex = tabIndex;
+            return box;
+        }
+
+        /// <summary>
+        /// A drop-down of the enum's descriptions for the property key.
+        /// </summary>
+        protected static EnumCombo NewCombo(Type enumType, string key, int y, int tabIndex)
+        {
+            EnumCombo combo = new EnumCombo();
+            combo.BorderStyle = BorderStyle.FixedSingle;
+            combo.Font = new Font("Microsoft Sans Serif", 9.75F);
+            combo.Location = new Point(7, y);
+            combo.Size = new Size(170, 25);
+            combo.TabIndex = tabIndex;
+            combo.Initialize(typeof(AirDimData), enumType, key);
+            return combo;
+        }
+
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
             // The border is drawn inside the client area, within the FixedSingle border.
@@ -107,5 +159,13 @@ namespace AirCon.Controls
         {
             this.ValidateChildren();
         }
+    }
+
+    public enum FrameStates
+    {
+        Normal,
+        Focus,
+        Disabled,
+        Error
     }
 }

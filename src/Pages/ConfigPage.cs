@@ -16,7 +16,7 @@ namespace AirCon.Pages
         private InspectionSide currentside = InspectionSide.Right;
         AirDimData data = null;
         List<SizeData> SizeList = new List<SizeData>();
-        BindingSource bsGrid = new BindingSource();
+        BindingSource bsGrid = new BindingSource() { DataSource = typeof(SizeData) };
         Dictionary<String, List<SizeData>> sizelists = new Dictionary<string, List<SizeData>>();
         bool _caching = true;
 
@@ -26,6 +26,8 @@ namespace AirCon.Pages
         public ConfigPage()
         {
             InitializeComponent();
+            // The grid shows the designed columns only, not every property of SizeData.
+            dataGridView1.AutoGenerateColumns = false;
             if (Program.ProgramMode == ProgramModes.Advanced || Program.ActivationCodes.HasFunction("exchanger_materials"))
             {
                 flowLayoutPanel1.Controls.Add(exchangerControl1);
@@ -289,7 +291,7 @@ namespace AirCon.Pages
                 SizeValues sizeValues = StaticData.GetSizeValues(data.AggSerie, size);
                 // index is the position in the series' size list and is used to address chart
                 // bars.
-                SizeList.Add(new SizeData(i, size, sizeValues.flowmin, sizeValues.flowmax, sizeValues.length, sizeValues.width, sizeValues.height, null, SizeList, dataGridView1));
+                new SizeData(i, size, sizeValues.flowmin, sizeValues.flowmax, sizeValues.length, sizeValues.width, sizeValues.height, null, SizeList, dataGridView1);
                 i++;
             }
 
@@ -481,13 +483,13 @@ namespace AirCon.Pages
                         result = p1.Height.CompareTo(p2.Height) * sortdirection;
                         break;
                     case 8:
-                        result = p1.MotorSize.CompareTo(p2.MotorSize) * sortdirection;
-                        break;
-                    case 9:
                         result = p1.ReserveSa.CompareTo(p2.ReserveSa) * sortdirection;
                         break;
-                    case 10:
+                    case 9:
                         result = p1.ReserveEa.CompareTo(p2.ReserveEa) * sortdirection;
+                        break;
+                    case 10:
+                        result = p1.MotorSize.CompareTo(p2.MotorSize) * sortdirection;
                         break;
                     // Column indexes without a case compare equal, so rows fall back to Id order.
                     default:
@@ -661,11 +663,11 @@ namespace AirCon.Pages
                 redraw |= viewControl1.SetLayer("LD UL", data.OutdoorAbsorber != AbsorberTypes.None);
                 redraw |= viewControl1.SetLayer("LD AL-sida", data.ExhaustAbsorber != AbsorberTypes.None && oside == OutletSide.Side);
                 redraw |= viewControl1.SetLayer("LD AL-top", data.ExhaustAbsorber != AbsorberTypes.None && oside == OutletSide.Top);
-                redraw |= viewControl1.SetLayer("SP TL", data.SupplyDamper != DamperTypes.None);
-                redraw |= viewControl1.SetLayer("SP FL", data.ExtractDamper != DamperTypes.None);
-                redraw |= viewControl1.SetLayer("SP UL", data.OutdoorDamper != DamperTypes.None);
-                redraw |= viewControl1.SetLayer("SP AL-top", data.ExhaustDamper != DamperTypes.None && oside == OutletSide.Top);
-                redraw |= viewControl1.SetLayer("SP AL-sida", data.ExhaustDamper != DamperTypes.None && oside == OutletSide.Side);
+                redraw |= viewControl1.SetLayer("SP TL", data.SupplyDamper != MountTypes.None);
+                redraw |= viewControl1.SetLayer("SP FL", data.ExtractDamper != MountTypes.None);
+                redraw |= viewControl1.SetLayer("SP UL", data.OutdoorDamper != MountTypes.None);
+                redraw |= viewControl1.SetLayer("SP AL-top", data.ExhaustDamper != MountTypes.None && oside == OutletSide.Top);
+                redraw |= viewControl1.SetLayer("SP AL-sida", data.ExhaustDamper != MountTypes.None && oside == OutletSide.Side);
                 redraw |= viewControl1.SetLayer("anslutningar-sida", oside == OutletSide.Side);
                 redraw |= viewControl1.SetLayer("anslutningar-top", oside == OutletSide.Top);
                 // Regen runs only if the drawing was reloaded or some SetLayer call returned true.
@@ -906,16 +908,16 @@ namespace AirCon.Pages
         private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
 
-            if (e.ColumnIndex == 9 || e.ColumnIndex == 10)
+            if (e.ColumnIndex == 8 || e.ColumnIndex == 9)
             {
-                string content = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Trim();
-                // Empty and "N/A" cells are left unformatted. The rest is parsed in the current
-                // culture, the same culture used when the text was formatted.
-                if (content != "" && content != "N/A")
+                string content = (e.Value ?? "").ToString().Trim();
+                // Empty, "-" (not calculated) and "N/A" cells are left unformatted. The rest is
+                // parsed in the current culture, the same culture used when the text was formatted.
+                if (content != "" && content != "-" && content != "N/A")
                 {
                     content = content.TrimEnd(new char[] { '%' });
                     decimal reserve = decimal.Parse(content);
-                    if (e.ColumnIndex == 9 || e.ColumnIndex == 10)
+                    if (e.ColumnIndex == 8 || e.ColumnIndex == 9)
                         if ((reserve < data.MinFanReserve || reserve > data.MaxFanReserve))
                         {
 
