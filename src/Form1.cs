@@ -46,13 +46,17 @@ namespace AirCon
         }
 
         /// <summary>
-        /// Sets the series of the current unit and shows its configuration. A size of another
-        /// series does not stay chosen.
+        /// Sets the series of the current unit and shows its configuration. A size and fans of
+        /// another series do not stay chosen.
         /// </summary>
         public void SelectSerie(AggSeries serie)
         {
             if (currentUnit.AggSerie != serie)
+            {
                 currentUnit.AggSize = "";
+                currentUnit.FanSupplyCalculateId = currentUnit.FanExhaustCalculateId = null;
+                currentUnit.FanSupplyArticleNumber = currentUnit.FanExhaustArticleNumber = null;
+            }
             currentUnit.AggSerie = serie;
             configPage.Data = currentUnit;
             propertyGrid1.SelectedObject = currentUnit;
@@ -88,9 +92,15 @@ namespace AirCon
 
         private void Form1_Shown(object sender, EventArgs e)
         {
-            // The trace window opens after the main window, which stays the first open form.
+            // The trace window opens after the main window, which stays the first open form, in
+            // its lower right corner.
             if (Program.ProgramMode == ProgramModes.Advanced)
-                new TraceForm().Show(this);
+            {
+                TraceForm trace = new TraceForm();
+                trace.StartPosition = FormStartPosition.Manual;
+                trace.Location = new System.Drawing.Point(Right - trace.Width, Bottom - trace.Height);
+                trace.Show(this);
+            }
         }
 
         public AirDimData CurrentUnit { get { return currentUnit; } }

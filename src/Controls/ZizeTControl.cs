@@ -7,9 +7,9 @@ using AirCon.Data;
 namespace AirCon.Controls
 {
     /// <summary>
-    /// The picture of a ZizeT unit, shown instead of the drawing: the casing in the proportions of
-    /// the chosen size with its parts in the supply air, the inspection side and the outlet. A
-    /// click on the picture changes the inspection side.
+    /// The picture of a ZizeT unit, shown instead of the drawing: the casing with its parts in the
+    /// supply air, the inspection side and the outlet. A click on the picture changes the
+    /// inspection side.
     /// </summary>
     public class ZizeTControl : UserControl
     {
@@ -53,10 +53,8 @@ namespace AirCon.Controls
         {
             g.Clear(back);
             if (data == null) return;
-            SizeValues size = data.AggSize == "" ? new SizeValues() : StaticData.GetSizeValues(data.AggSerie, data.AggSize);
-            double ratio = size.length > 0 && size.height > 0 ? (double)size.height / size.length : 0.5;
             int w = bounds.Width * 3 / 4;
-            int h = Math.Min((int)(w * ratio), bounds.Height * 2 / 3);
+            int h = Math.Min(w / 2, bounds.Height * 2 / 3);
             Rectangle unit = new Rectangle(bounds.Left + (bounds.Width - w) / 2, bounds.Top + (bounds.Height - h) / 2, w, h);
 
             string[] parts = { "Filter", "Värmeväxlare", data.HasHeater ? "Värmare" : null, data.HasCooler ? "Kylare" : null, "Fläkt" };
@@ -79,8 +77,7 @@ namespace AirCon.Controls
                     g.FillRectangle(Brushes.Gray, outletX + partWidth / 4, unit.Top - 12, partWidth / 2, 12);
                 else
                     g.FillRectangle(Brushes.Gray, data.Side == InspectionSide.Right ? unit.Right : unit.Left - 12, unit.Top + unit.Height / 8, 12, unit.Height / 4);
-                string title = "Zize-t " + data.AggSize + (size.length > 0 ? string.Format("  {0} x {1} x {2} mm", size.length, size.width, size.height) : "");
-                g.DrawString(title, font, Brushes.Black, bounds.Left + 4, bounds.Top + 4);
+                g.DrawString("Zize-t", font, Brushes.Black, bounds.Left + 4, bounds.Top + 4);
                 g.DrawString(EnumConverterEx.GetEnumDescription(data.Side) + ", " + EnumConverterEx.GetEnumDescription(data.Outlet), font, Brushes.Black, unit.Left, unit.Bottom + 6);
             }
         }

@@ -113,6 +113,8 @@ namespace AirCon.Pages
                     }
                 }
                 data = value;
+                // Another unit of another series gets the drawing of its series.
+                if (!sameData && data != null && currentserie != data.AggSerie) InvalidateDrawing(true);
 
                 // IsSubclassOf excludes FrameControl itself, so only derived frame controls
                 // receive Data.
