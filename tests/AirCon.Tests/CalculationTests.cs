@@ -12,7 +12,7 @@ namespace AirCon.Tests
         /// Runs the job on its own thread, as the program runs it on its window's thread: the web
         /// service client completes its calls on pool threads, which the test runner keeps busy.
         /// </summary>
-        private static void OnWindowThread(Action<Form1> job)
+        internal static void OnWindowThread(Action<Form1> job)
         {
             Exception failure = null;
             var thread = new System.Threading.Thread(() =>
@@ -23,6 +23,9 @@ namespace AirCon.Tests
                     {
                         form.Show();
                         job(form);
+                        // The trace window of advanced mode goes with the main window.
+                        foreach (var owned in form.OwnedForms)
+                            owned.Close();
                     }
                 }
                 catch (Exception e)
@@ -34,7 +37,7 @@ namespace AirCon.Tests
             thread.Start();
             thread.Join();
             if (failure != null)
-                throw new Exception(failure.Message, failure);
+                throw new Exception(failure.ToString(), failure);
         }
 
         private static AirDimData Unit(Form1 form, AggSeries serie, string size, decimal flow)
