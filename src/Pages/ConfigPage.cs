@@ -912,7 +912,7 @@ namespace AirCon.Pages
 
             if (e.ColumnIndex == 8 || e.ColumnIndex == 9)
             {
-                string content = (e.Value ?? "").ToString().Trim();
+                string content = dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Trim();
                 // Empty, "-" (not calculated) and "N/A" cells are left unformatted. The rest is
                 // parsed in the current culture, the same culture used when the text was formatted.
                 if (content != "" && content != "-" && content != "N/A")
