@@ -21,6 +21,10 @@ namespace AirCon
         private TabPage tabSerie;
         private TabPage tabConfig;
         private TabPage tabTechData;
+        private TabPage tabExtras;
+        private TabPage tabPrice;
+        private AccessoriesPage accessoriesPage;
+        private PricePage pricePage;
         private FlowLayoutPanel seriePanel;
         private ConfigPage configPage;
         private PropertyGrid propertyGrid1;
@@ -42,6 +46,9 @@ namespace AirCon
                 button.Click += new EventHandler(serieButton_Click);
                 seriePanel.Controls.Add(button);
             }
+            // Prices are offered only to those who may see them.
+            if (Program.PriceMode != PriceModes.Enabled)
+                pagePanel.TabPages.Remove(tabPrice);
             ShowPCode();
         }
 
@@ -59,6 +66,7 @@ namespace AirCon
             }
             currentUnit.AggSerie = serie;
             configPage.Data = currentUnit;
+            accessoriesPage.Data = currentUnit;
             propertyGrid1.SelectedObject = currentUnit;
             currentUnit.ActiveGrid = propertyGrid1;
             AHUX.Changed = true;
@@ -73,16 +81,33 @@ namespace AirCon
 
         private void pagePanel_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            // The unit is configured only once its series is chosen.
-            if (e.TabPage != tabSerie && configPage.Data == null)
+            // The unit is configured only once its series is chosen, and priced once its size is.
+            if (e.TabPage != tabSerie && configPage.Data == null || e.TabPage == tabPrice && currentUnit.AggSize == "")
                 e.Cancel = true;
         }
 
-        private void configPage_ValueChanged(object sender, EventArgs e)
+        private void page_ValueChanged(object sender, EventArgs e)
         {
             AHUX.Changed = true;
             propertyGrid1.Refresh();
             ShowPCode();
+            if (pricePage.Data != null)
+                pricePage.OnDataChanged(sender, e);
+        }
+
+        private void pagePanel_Selected(object sender, TabControlEventArgs e)
+        {
+            // The price list is made for the unit as it is when the page is shown.
+            if (e.TabPage == tabPrice)
+            {
+                // The grid's window is made before the grid is filled: made later, it is bound
+                // again and loses its headers and styles.
+                foreach (Control c in pricePage.Controls)
+                {
+                    IntPtr handle = c.Handle;
+                }
+                pricePage.Data = currentUnit;
+            }
         }
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
@@ -153,6 +178,10 @@ namespace AirCon
             this.tabConfig = new System.Windows.Forms.TabPage();
             this.tabTechData = new System.Windows.Forms.TabPage();
             this.seriePanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.tabExtras = new System.Windows.Forms.TabPage();
+            this.tabPrice = new System.Windows.Forms.TabPage();
+            this.accessoriesPage = new AirCon.Pages.AccessoriesPage();
+            this.pricePage = new AirCon.Pages.PricePage();
             this.configPage = new AirCon.Pages.ConfigPage();
             this.propertyGrid1 = new System.Windows.Forms.PropertyGrid();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -166,10 +195,13 @@ namespace AirCon
             // 
             this.pagePanel.Controls.Add(this.tabSerie);
             this.pagePanel.Controls.Add(this.tabConfig);
+            this.pagePanel.Controls.Add(this.tabExtras);
             this.pagePanel.Controls.Add(this.tabTechData);
+            this.pagePanel.Controls.Add(this.tabPrice);
             this.pagePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pagePanel.Name = "pagePanel";
             this.pagePanel.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.pagePanel_Selecting);
+            this.pagePanel.Selected += new System.Windows.Forms.TabControlEventHandler(this.pagePanel_Selected);
             // 
             // tabSerie
             // 
@@ -192,7 +224,30 @@ namespace AirCon
             // configPage
             // 
             this.configPage.Name = "configPage";
-            this.configPage.ValueChanged += new System.EventHandler(this.configPage_ValueChanged);
+            this.configPage.ValueChanged += new System.EventHandler(this.page_ValueChanged);
+            // 
+            // tabExtras
+            // 
+            this.tabExtras.Controls.Add(this.accessoriesPage);
+            this.tabExtras.Name = "tabExtras";
+            this.tabExtras.Text = "Tillbehör";
+            // 
+            // accessoriesPage
+            // 
+            this.accessoriesPage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.accessoriesPage.Name = "accessoriesPage";
+            this.accessoriesPage.ValueChanged += new System.EventHandler(this.page_ValueChanged);
+            // 
+            // tabPrice
+            // 
+            this.tabPrice.Controls.Add(this.pricePage);
+            this.tabPrice.Name = "tabPrice";
+            this.tabPrice.Text = "Pris";
+            // 
+            // pricePage
+            // 
+            this.pricePage.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pricePage.Name = "pricePage";
             // 
             // tabTechData
             // 

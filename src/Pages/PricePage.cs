@@ -1,5 +1,4 @@
 using AirCon.Data;
-using Promaster.Primitives.EnumExtensions;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Promaster.Primitives.CollectionsExtensions;
 using Newtonsoft.Json.Linq;
 using AirCon.PriceModule;
 

@@ -428,4 +428,35 @@ namespace PromasterApi
         public string Language { get { return _language; } }
         public string Text { get { return _text; } }
     }
+
+    /// <summary>
+    /// Immutable price row of a series: code is the product-code beginning a unit row applies to
+    /// (empty for an article price), number the count on a unit row.
+    /// </summary>
+    public class Ct_PricesRow
+    {
+        private readonly string _code;
+        private readonly string _article;
+        private readonly int _number;
+        private readonly string _description;
+        private readonly double _price;
+        private readonly string _comment;
+
+        public Ct_PricesRow(Dictionary<string, string> raw)
+        {
+            _code = raw["code"];
+            _article = raw["article"];
+            _number = Convert.ToInt32(raw["number"], CultureInfo.InvariantCulture);
+            _description = raw["description"];
+            _price = Convert.ToDouble(raw["price"], CultureInfo.InvariantCulture);
+            _comment = raw["comment"];
+        }
+
+        public string Code { get { return _code; } }
+        public string Article { get { return _article; } }
+        public int Number { get { return _number; } }
+        public string Description { get { return _description; } }
+        public double Price { get { return _price; } }
+        public string Comment { get { return _comment; } }
+    }
 }

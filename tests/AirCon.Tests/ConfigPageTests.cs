@@ -19,12 +19,12 @@ namespace AirCon.Tests
     [Collection("ProductData")]
     public class ConfigPageTests
     {
-        private static T Find<T>(Control root, string name) where T : Control
+        internal static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
         }
 
-        private static IEnumerable<T> All<T>(Control root)
+        internal static IEnumerable<T> All<T>(Control root)
         {
             foreach (Control c in root.Controls)
             {
@@ -34,57 +34,57 @@ namespace AirCon.Tests
         }
 
         /// <summary>The editors of a frame in reading order.</summary>
-        private static T[] Editors<T>(Control frame) where T : Control
+        internal static T[] Editors<T>(Control frame) where T : Control
         {
             return All<T>(frame).OrderBy(c => c.Top).ThenBy(c => c.Left).ToArray();
         }
 
         /// <summary>Raises a control's protected event method, as Windows does for a click.</summary>
-        private static void Raise(object control, string method, object args)
+        internal static void Raise(object control, string method, object args)
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new[] { args });
         }
 
-        private static ConfigPage Serie(Form1 form, string name)
+        internal static ConfigPage Serie(Form1 form, string name)
         {
             All<TabControl>(form).Single().SelectedIndex = 0;
             All<Button>(form).Single(b => b.Text == name).PerformClick();
             return Find<ConfigPage>(form, "configPage");
         }
 
-        private static void Flow(ConfigPage page, string frame, string box, decimal value)
+        internal static void Flow(ConfigPage page, string frame, string box, decimal value)
         {
             Find<NumericEditBox>(Find<FlowFrameControl>(page, frame), box).Value = value;
         }
 
-        private static string[] Rows(ConfigPage page)
+        internal static string[] Rows(ConfigPage page)
         {
             return Find<DataGridView>(page, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => ((SizeData)r.DataBoundItem).Id).ToArray();
         }
 
-        private static SizeData Row(ConfigPage page, string id)
+        internal static SizeData Row(ConfigPage page, string id)
         {
             return Find<DataGridView>(page, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => (SizeData)r.DataBoundItem).Single(s => s.Id == id);
         }
 
-        private static void Select(ConfigPage page, string id)
+        internal static void Select(ConfigPage page, string id)
         {
             var grid = Find<DataGridView>(page, "dataGridView1");
             int row = Rows(page).ToList().IndexOf(id);
             Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(0, row));
         }
 
-        private static BarStates[] Bars(ConfigPage page)
+        internal static BarStates[] Bars(ConfigPage page)
         {
             return Find<AggSizeMultiControl>(page, "aggSizeMultiControl1").Bars.Select(b => b.state).ToArray();
         }
 
-        private static string PCode(Form1 form)
+        internal static string PCode(Form1 form)
         {
             return All<StatusStrip>(form).Single().Items[0].Text;
         }
 
-        private static Button CalcButton(ConfigPage page)
+        internal static Button CalcButton(ConfigPage page)
         {
             return Find<Button>(page, "buttonCalc");
         }
