@@ -59,6 +59,8 @@ namespace AirCon
                 return;
             }
 
+            // The windows are shown in the language saved last.
+            Data.Language.ReadFromRegistry();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form1());

@@ -863,6 +863,16 @@ namespace AirCon.Data
         static Dictionary<string, string> LanguageData = new Dictionary<string, string>();
 
         static List<string> NewStrings = new List<string>();
+
+        /// <summary>
+        /// The Swedish texts with their English translations, from the "ct_Language" table.
+        /// </summary>
+        public static void LoadLanguageData()
+        {
+            LanguageData.Clear();
+            foreach (Ct_LanguageRow row in StaticDataManager.GetTable<Ct_LanguageRow>("ct_Language", "StaticData"))
+                LanguageData[row.Swe] = row.Gbr;
+        }
         #endregion
 
         /// <summary>
@@ -877,6 +887,9 @@ namespace AirCon.Data
 
             if (key.Trim() == "")
                 return key;
+
+            if (LanguageData.Count == 0)
+                LoadLanguageData();
 
             if (!LanguageData.ContainsKey(key)) 
             {

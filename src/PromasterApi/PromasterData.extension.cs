@@ -459,4 +459,22 @@ namespace PromasterApi
         public double Price { get { return _price; } }
         public string Comment { get { return _comment; } }
     }
+
+    /// <summary>
+    /// Immutable language row: a Swedish text and its English translation.
+    /// </summary>
+    public class Ct_LanguageRow
+    {
+        private readonly string _swe;
+        private readonly string _gbr;
+
+        public Ct_LanguageRow(Dictionary<string, string> raw)
+        {
+            _swe = raw["swe"];
+            _gbr = raw["gbr"];
+        }
+
+        public string Swe { get { return _swe; } }
+        public string Gbr { get { return _gbr; } }
+    }
 }
