@@ -235,14 +235,19 @@ namespace AirCon
             ShowProject();
         }
 
+        /// <summary>
+        /// Showing a unit does not change the project.
+        /// </summary>
         private void ShowUnit()
         {
+            bool changed = AHUX.Changed;
             configPage.Data = currentUnit;
             accessoriesPage.Data = currentUnit;
             reportPage.Data = currentUnit;
             propertyGrid1.SelectedObject = currentUnit;
             currentUnit.ActiveGrid = propertyGrid1;
             ShowPCode();
+            AHUX.Changed = changed;
         }
 
         private void listUnits_SelectedIndexChanged(object sender, EventArgs e)

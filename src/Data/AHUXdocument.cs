@@ -143,6 +143,7 @@ namespace AirCon.Data
                 reader.Close();
                 stream.Close();
                 filepath = aFilePath;
+                Comment = doc.Comment;
                 // Cleared only after parsing succeeded, so a failed load leaves the current
                 // aggregates untouched.
                 Clear();

@@ -132,9 +132,13 @@ namespace AirCon.Suppliers
             string retval_str = "";
             //as of 2.5.0 service throws exception if nothing matches the request. Out arguments are set in case the thrown exception is catched
             VentilatorInfo result = new VentilatorInfo();
+            // Mono completes the call on the window's synchronization context, which this waiting
+            // thread holds up until the call times out: the call is made without it.
+            var context = System.Threading.SynchronizationContext.Current;
             try
             {
                 if (!ServiceStarted) StartGebhardtService();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                 VentilatorPortClient ws = new VentilatorPortClient();
                 ws.Blackbox(
                     r.ANTRIEBART,
@@ -200,6 +204,10 @@ namespace AirCon.Suppliers
                 // restarts the process.
                 StopGebhardtService();
                 return null;
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             }
         }
         private List<RESULTAT> callServiceWithRetry(BlackboxRequestBody r)
