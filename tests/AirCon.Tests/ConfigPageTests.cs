@@ -74,6 +74,16 @@ namespace AirCon.Tests
             Raise(grid, "OnCellContentClick", new DataGridViewCellEventArgs(0, row));
         }
 
+        /// <summary>Picks the size after calculating the sizes that fit the flow.</summary>
+        internal static ConfigPage Unit(Form1 form, string serie, decimal flow, string size)
+        {
+            ConfigPage page = Serie(form, serie);
+            Flow(page, "flowFrameControl1", "edSAflow", flow);
+            CalcButton(page).PerformClick();
+            Select(page, size);
+            return page;
+        }
+
         internal static BarStates[] Bars(ConfigPage page)
         {
             return Find<AggSizeMultiControl>(page, "aggSizeMultiControl1").Bars.Select(b => b.state).ToArray();
@@ -382,16 +392,10 @@ namespace AirCon.Tests
         {
             CalculationTests.OnWindowThread(form =>
             {
-                ConfigPage page = Serie(form, "Zize-ia");
-                Flow(page, "flowFrameControl1", "edSAflow", 1.0m);
-                CalcButton(page).PerformClick();
-                Select(page, "ZIZE-12ia");
+                Unit(form, "Zize-ia", 1.0m, "ZIZE-12ia");
                 Assert.Equal(DeliveryTypes.Parts, form.CurrentUnit.DeliveryType);
 
-                page = Serie(form, "Zize-t");
-                Flow(page, "flowFrameControl1", "edSAflow", 0.5m);
-                CalcButton(page).PerformClick();
-                Select(page, "12");
+                Unit(form, "Zize-t", 0.5m, "12");
                 Assert.Equal(DeliveryTypes.OnePiece, form.CurrentUnit.DeliveryType);
                 Assert.StartsWith("Z-12t", PCode(form));
             });

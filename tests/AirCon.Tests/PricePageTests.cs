@@ -26,16 +26,6 @@ namespace AirCon.Tests
             finally { Program.PriceMode = PriceModes.Disabled; }
         }
 
-        /// <summary>Picks the size after calculating the sizes that fit the flow.</summary>
-        private static ConfigPage Unit(Form1 form, string serie, decimal flow, string size)
-        {
-            ConfigPage page = Serie(form, serie);
-            Flow(page, "flowFrameControl1", "edSAflow", flow);
-            CalcButton(page).PerformClick();
-            Select(page, size);
-            return page;
-        }
-
         private static List<PriceRow> PriceList(Form1 form)
         {
             All<TabControl>(form).Single().SelectedTab = Find<TabPage>(form, "tabPrice");

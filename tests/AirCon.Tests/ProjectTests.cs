@@ -17,15 +17,6 @@ namespace AirCon.Tests
     [Collection("ProductData")]
     public class ProjectTests
     {
-        private static ConfigPage Unit(Form1 form, string serie, decimal flow, string size)
-        {
-            ConfigPage page = Serie(form, serie);
-            Flow(page, "flowFrameControl1", "edSAflow", flow);
-            CalcButton(page).PerformClick();
-            Select(page, size);
-            return page;
-        }
-
         private static string[] Units(Form1 form)
         {
             return Find<ListBox>(form, "listUnits").Items.Cast<string>().ToArray();
