@@ -146,7 +146,6 @@ namespace AirCon
             AHUX = new AHUXdocument();
             currentUnit = AHUX.AddNewAggregate();
             NewUnits();
-            ShowUnit();
         }
 
         public void SaveProject(string path)
@@ -170,17 +169,18 @@ namespace AirCon
             }
             currentUnit = AHUX.Aggregate(0);
             NewUnits();
-            ShowUnit();
             return true;
         }
 
         /// <summary>
-        /// Another project's units: the configuration page keeps nothing of the earlier ones.
+        /// Another project's units: the configuration page keeps nothing of the earlier ones and
+        /// shows the current unit.
         /// </summary>
         private void NewUnits()
         {
             configPage.Caching = false;
             configPage.Caching = true;
+            ShowUnit();
             pagePanel.SelectedTab = tabSerie;
             ShowProject();
         }

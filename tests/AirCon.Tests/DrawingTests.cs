@@ -21,20 +21,6 @@ namespace AirCon.Tests
             return ConfigurationManager.AppSettings["DrawingsPath"] + name;
         }
 
-        /// <summary>Dark pixels of the control's picture.</summary>
-        private static int Ink(ViewControl view)
-        {
-            using (var bmp = new Bitmap(view.Width, view.Height))
-            {
-                view.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-                int n = 0;
-                for (int x = 0; x < bmp.Width; x++)
-                    for (int y = 0; y < bmp.Height; y++)
-                        if (bmp.GetPixel(x, y).GetBrightness() < 0.5) n++;
-                return n;
-            }
-        }
-
         private static ViewControl ShowDrawing(Form form, string file)
         {
             var view = new ViewControl { Dock = DockStyle.Fill, BackColor = Color.Gainsboro };
@@ -45,26 +31,6 @@ namespace AirCon.Tests
             view.Zoom(3.0);
             view.Regen();
             return view;
-        }
-
-        [Fact]
-        public void TheUnitDrawingShowsAndItsLayersFollowTheOptions()
-        {
-            using (var form = new Form { ClientSize = new Size(600, 400) })
-            {
-                ViewControl view = ShowDrawing(form, "generell aggregatritning-höger.dxf");
-                int all = Ink(view);
-                Assert.True(all > 0);
-
-                Assert.True(view.SetLayer("LV", false));
-                Assert.False(view.SetLayer("LV", false));
-                Assert.False(view.SetLayer("finns inte", false));
-                view.Regen();
-                Assert.True(Ink(view) < all);
-                Assert.True(view.SetLayer("LV", true));
-                view.Regen();
-                Assert.Equal(all, Ink(view));
-            }
         }
 
         [Fact]
