@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using AirCon.Controls;
 using AirCon.Data;
 
 namespace AirCon.Pages
@@ -54,7 +55,7 @@ namespace AirCon.Pages
                     }
                     else
                     {
-                        var box = new NumericUpDown { Minimum = part.MinCount, Maximum = part.MaxCount, Width = 60 };
+                        var box = new NumericEditBox { Minimum = part.MinCount, Maximum = part.MaxCount, Width = 60 };
                         box.Value = Math.Max(part.MinCount, Math.Min(part.MaxCount, count));
                         box.ValueChanged += (s, e) => SetCount(code, (int)box.Value);
                         editor = box;

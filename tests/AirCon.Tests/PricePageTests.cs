@@ -63,6 +63,25 @@ namespace AirCon.Tests
         }
 
         [Fact]
+        public void ACountTypedWithOneKeyIsTakenWhenTheBoxIsLeft()
+        {
+            CalculationTests.OnWindowThread(form =>
+            {
+                Serie(form, "Zize-i");
+                All<TabControl>(form).Single().SelectedTab = Find<TabPage>(form, "tabExtras");
+                var mm = Find<NumericEditBox>(form, "MM");
+                // Each count is typed as one key, then the box is left as with Tab.
+                foreach (int count in new[] { 1, 2 })
+                {
+                    mm.Focus();
+                    All<TextBox>(mm).Single().Text = count.ToString();
+                    Find<NumericEditBox>(form, "FOT").Focus();
+                    Assert.Equal(count, form.CurrentUnit.Accessories.Single(a => a.Code == "MM").Count);
+                }
+            });
+        }
+
+        [Fact]
         public void ThePriceListSumsTheUnitAndItsAccessories()
         {
             Priced(form =>
