@@ -62,12 +62,17 @@ namespace AirCon.Controls
 
 
 
-                    // Toggle locked state
+                    // Toggle locked state. The box is set without its handler, so a restored lock
+                    // is not checked as a user's new lock.
+                    checkBoxFanSelectionLocked.CheckedChanged -= checkBoxFanSelectionLocked_CheckedChanged;
                     ToggleSelectionLocked((value.FanSupplyCalculateId != null), true);
+                    checkBoxFanSelectionLocked.CheckedChanged += checkBoxFanSelectionLocked_CheckedChanged;
                 }
                 else
                 {
-                    // With no data, only the supplier choice is re-enabled.
+                    // With no data, only the supplier choice is re-enabled, and edits are no
+                    // longer written into the previous data.
+                    base.Data = null;
                     enumComboSupplier.Enabled = true;
                 }                          
             }
@@ -106,7 +111,7 @@ namespace AirCon.Controls
             {
                 // Setting Checked back to false re-enters this handler's unlock branch, so a
                 // refused lock also raises DataChanged twice.
-                if (!this.Data.Calculated && data.AirUnit.SupplyFan.CalculateId == null)
+                if (!this.Data.Calculated || data.AirUnit.SupplyFan.CalculateId == null)
                 {
                     checkBoxFanSelectionLocked.Checked = false;
                     MessageBox.Show("Systemet måste vara beräknat innan komponenter kan låsas", "Kan inte låsa", MessageBoxButtons.OK, MessageBoxIcon.Information);

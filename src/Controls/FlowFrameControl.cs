@@ -53,7 +53,9 @@ namespace AirCon.Controls
             set
             {
                 flowunit = value;
-                // Reapplies data so ranges, steps and the unit label are rebuilt.
+                // The unit is stored in data too, because the Data setter takes it from there.
+                // Reapplying data rebuilds ranges, steps and the unit label.
+                if (data != null) data.FlowUnit = value;
                 this.Data = data;
             }
         }
@@ -158,6 +160,8 @@ namespace AirCon.Controls
 
                         eaflow = data.ExhaustAirFlow;
                     }                    
+                    // Loaded flows that differ start with mirroring off, as an extract edit would.
+                    sameFlow = edEAflow.Value == edSAflow.Value && !IsForceFlow;
 
                     // In m³/s the supply maximum drops back to 100. Any clamping this causes
                     // happens while the handlers are still detached.

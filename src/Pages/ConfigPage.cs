@@ -742,6 +742,8 @@ namespace AirCon.Pages
                 s.Sfp = "N/A";
                 s.ReserveSa = "N/A";
                 s.ReserveEa = "N/A";
+                // A failed chosen size is no longer the unit's size.
+                if (ad.AggSize == data.AggSize) data.AggSize = "";
                 s.selected = false;
             }
             else
@@ -796,9 +798,9 @@ namespace AirCon.Pages
             fpart.Calculate();
             
             f.EndProgress();
+            updateGridData(data);
             CheckResult();
 
-            updateGridData(data);
             this.Cursor = Cursors.Default;
 
             

@@ -175,6 +175,19 @@ namespace AirCon.Tests
                 Assert.All(Bars(page), b => Assert.Equal(BarStates.invalid, b));
                 CalcButton(page).PerformClick();
                 Assert.Equal("", unit.AggSize);
+
+                // Loaded flows that differ are kept apart when the supply flow is edited.
+                var frame = Find<FlowFrameControl>(page, "flowFrameControl1");
+                unit.SupplyAirFlow = 0.5m;
+                unit.ExhaustAirFlow = 0.4m;
+                frame.Data = unit;
+                Flow(page, "flowFrameControl1", "edSAflow", 0.55m);
+                Assert.Equal(0.4m, unit.ExhaustAirFlow);
+
+                // Another flow unit shows the same flows in it.
+                frame.FlowUnit = FlowUnits.m3h;
+                Assert.Equal(1980, Find<NumericEditBox>(frame, "edSAflow").Value);
+                Assert.Equal("m3/h", Find<Label>(frame, "labelFlowUnit").Text);
             });
         }
 
@@ -261,6 +274,11 @@ namespace AirCon.Tests
                 Assert.Equal(FanSuppliers.gebhardt, form.CurrentUnit.FanSupplier);
                 Assert.Equal(10, form.CurrentUnit.MinFanReserve);
                 Assert.Equal(40, form.CurrentUnit.MaxFanReserve);
+
+                // Unbound, the frame's edits reach no unit.
+                fans.Data = null;
+                reserve[0].Value = 12;
+                Assert.Equal(10, form.CurrentUnit.MinFanReserve);
             });
             WithMode(ProgramModes.Advanced, () => CalculationTests.OnWindowThread(form =>
             {
@@ -381,6 +399,9 @@ namespace AirCon.Tests
                 Flow(page, "flowFrameControl1", "edSAflow", 0.5m);
                 Flow(page, "flowFrameControl1", "edSApa", 3000);
                 Assert.Equal(new[] { "12", "08" }, Rows(page));
+                // A picked size whose fans cannot run is not kept as the unit's size.
+                Select(page, "12");
+                Assert.Equal("", form.CurrentUnit.AggSize);
                 CalcButton(page).PerformClick();
                 Assert.Empty(Rows(page));
                 Assert.All(Bars(page), b => Assert.Equal(BarStates.invalid, b));

@@ -30,6 +30,8 @@ namespace AirCon.Tests
             {
                 Unit(form, "Zize-i", 0.5m, "ZIZE-060i-PX");
                 Find<CheckBox>(form, "FSF").Checked = true;
+                All<CheckBox>(Find<FanFrameControl>(form, "fanFrameControl1")).Single().Checked = true;
+                string fan = form.CurrentUnit.FanSupplyCalculateId;
                 All<TabControl>(form).Single().SelectedIndex = 0;
                 Find<TextBox>(form, "textComment").Text = "Kv. Linden";
                 Find<Button>(form, "buttonNewUnit").PerformClick();
@@ -49,6 +51,9 @@ namespace AirCon.Tests
                 Assert.Equal("ZIZE-060i-PX", first.AggSize);
                 Assert.Equal(0.5m, first.SupplyAirFlow);
                 Assert.Equal(1, first.Accessories.Single(a => a.Code == "FSF").Count);
+                // The fans stay locked.
+                Assert.Equal(fan, first.FanSupplyCalculateId);
+                Assert.True(All<CheckBox>(Find<FanFrameControl>(form, "fanFrameControl1")).Single().Checked);
                 Assert.Same(first, Find<ConfigPage>(form, "configPage").Data);
 
                 // The current unit is picked by name and moved up.
