@@ -226,7 +226,8 @@ namespace AirCon
 				supply.Add(new AbsorberPart(supply, data, AirFlows.Outdoor));
 			if (!data.SupplyFilter.Equals(FilterTypes.Inget))
 				supply.Add(new FilterPart(supply, data));
-			supply.Add(VVX);
+			if (VVX != null)
+				supply.Add(VVX);
 			if (!data.SupplyAbsorber.Equals(AbsorberTypes.None))
 				supply.Add(new AbsorberPart(supply, data, AirFlows.Supply));
 			if (data.HasHeater)
@@ -285,10 +286,9 @@ namespace AirCon
 			points.Add(SoundResult(AirFlows.Outdoor, SupplyStream).Normalize());
 			points.Add(SoundResult(AirFlows.Supply, SupplyStream).Normalize());
 			// The exchanger is only in SupplyStream's parts, so its sound at the extract and
-			// exhaust points is added here explicitly. This needs VVX set, which it is not for
-			// exhaust-only units.
-			points.Add((SoundResult(AirFlows.Extract, ExhaustStream) + VVX.SoundImpact(AirFlows.Extract)).Normalize());
-			points.Add((SoundResult(AirFlows.Exhaust, ExhaustStream) + VVX.SoundImpact(AirFlows.Exhaust)).Normalize());
+			// exhaust points is added here explicitly. Exhaust-only units have no exchanger.
+			points.Add((SoundResult(AirFlows.Extract, ExhaustStream) + (VVX != null ? VVX.SoundImpact(AirFlows.Extract) : new SoundData())).Normalize());
+			points.Add((SoundResult(AirFlows.Exhaust, ExhaustStream) + (VVX != null ? VVX.SoundImpact(AirFlows.Exhaust) : new SoundData())).Normalize());
 			// The fifth point combines both fans' inlet sound logarithmically, then adds the
 			// casing's contribution taken at the outdoor point.
 			points.Add((SoundData.AddLogarithmic(SupplyFan.SoundPowerIn, ExhaustFan.SoundPowerIn) + SoundResult(AirFlows.Outdoor, Casing)).Normalize());
@@ -447,7 +447,7 @@ namespace AirCon
 
 		public double PressureInternalTotal { get { return (double)SupplyTotalPressDrop + (double)ExhaustTotalPressDrop; } }
 
-		public double TotalElectricPower { get { return VVX.Power + SupplyFan.ShaftPower * SupplyFan.Count + ExhaustFan.ShaftPower * ExhaustFan.Count + PowerInternalSystem; } }
+		public double TotalElectricPower { get { return (VVX != null ? VVX.Power : 0) + SupplyFan.ShaftPower * SupplyFan.Count + ExhaustFan.ShaftPower * ExhaustFan.Count + PowerInternalSystem; } }
 		public double AirSpeed { get { return (double)ExhaustAirFlow / AirStreamArea; } }
 
 		public bool ConformsToErP2016

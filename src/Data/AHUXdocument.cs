@@ -115,9 +115,8 @@ namespace AirCon.Data
             // Stamped before serializing so the saved file carries the current format version.
             FileVersion = CURRENT_FILE_VERSION;
             XmlSerializer serializer = new XmlSerializer(typeof(AHUXdocument));
-            StreamWriter writer = new StreamWriter(aFilePath);
-            serializer.Serialize(writer, this);
-            writer.Close();
+            using (StreamWriter writer = new StreamWriter(aFilePath))
+                serializer.Serialize(writer, this);
             Message = "";
             Changed = false;
             return true;
@@ -130,14 +129,18 @@ namespace AirCon.Data
                 Message = "File " + aFilePath + " does not exist";
                 return false;
             }
-            FileStream stream = new FileStream(aFilePath, FileMode.Open);
-            XmlTextReader reader = new XmlTextReader(stream);
-            // A file containing a DTD makes the read throw and return false with the parser's
-            // message; external resources are not resolved.
-            reader.DtdProcessing = DtdProcessing.Prohibit;
-            reader.XmlResolver = null;
+            FileStream stream = null;
+            XmlTextReader reader = null;
             try
             {
+                // Opened for reading only, inside the try, so a file that cannot be opened gives
+                // false with a message.
+                stream = new FileStream(aFilePath, FileMode.Open, FileAccess.Read);
+                reader = new XmlTextReader(stream);
+                // A file containing a DTD makes the read throw and return false with the parser's
+                // message; external resources are not resolved.
+                reader.DtdProcessing = DtdProcessing.Prohibit;
+                reader.XmlResolver = null;
                 XmlSerializer serializer = new XmlSerializer(typeof(AHUXdocument));
                 AHUXdocument doc = (AHUXdocument)serializer.Deserialize(reader);
                 reader.Close();
@@ -181,8 +184,8 @@ namespace AirCon.Data
             }
             catch (Exception ex)
             {
-                reader.Close();
-                stream.Close();
+                if (reader != null) reader.Close();
+                if (stream != null) stream.Close();
                 Message = ex.Message;
                 return false;
             }

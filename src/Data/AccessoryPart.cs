@@ -118,7 +118,8 @@ namespace AirCon.Data
                         break;
                 }
 
-                string format = xml.format;
+                // A code missing from the catalogue has no format and gives an empty number.
+                string format = xml.format ?? "";
 
                 // Each placeholder is replaced wherever it occurs. A format without a placeholder
                 // is returned as is. The filter lookups run even when their placeholder is absent.

@@ -1587,6 +1587,7 @@ namespace AirCon.Data
             OutDoorAirHumiditySummer = source.OutDoorAirHumiditySummer;
 
             ExtractAirTempSummer = source.ExtractAirTempSummer;
+            ExtractAirHumiditySummer = source.ExtractAirHumiditySummer;
 
             // Heater
             HeaterAirTempType = source.HeaterAirTempType;
@@ -1718,9 +1719,8 @@ namespace AirCon.Data
             // states) are never written.
             CopyOfThis.Assign(this);
             XmlSerializer writer = new XmlSerializer(typeof(AirDimData));
-            StreamWriter file = new StreamWriter(FilePath);
-            writer.Serialize(file, CopyOfThis);
-            file.Close();
+            using (StreamWriter file = new StreamWriter(FilePath))
+                writer.Serialize(file, CopyOfThis);
         }
         #endregion
 
@@ -1741,15 +1741,19 @@ namespace AirCon.Data
                 Message = "File " + FilePath + "does not exist";
                 return false;
             }
-            FileStream fs = new FileStream(FilePath, FileMode.Open);
-            XmlTextReader textReader = new XmlTextReader(fs);
-            // DTDs are rejected and no resolver is set, so reading the file fetches no external
-            // entities.
-            textReader.DtdProcessing = DtdProcessing.Prohibit;
-            textReader.XmlResolver = null;
-            XmlReader reader = textReader;
+            FileStream fs = null;
+            XmlReader reader = null;
             try
             {
+                // Opened for reading only, inside the try, so a file that cannot be opened gives
+                // false with a message.
+                fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read);
+                XmlTextReader textReader = new XmlTextReader(fs);
+                // DTDs are rejected and no resolver is set, so reading the file fetches no
+                // external entities.
+                textReader.DtdProcessing = DtdProcessing.Prohibit;
+                textReader.XmlResolver = null;
+                reader = textReader;
                 // Deserialize file
                 XmlSerializer mySerializer =  new XmlSerializer(typeof(AirDimData));
                 AirDimData newobj = (AirDimData) mySerializer.Deserialize(reader);

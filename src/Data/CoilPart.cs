@@ -270,6 +270,8 @@ namespace AirCon.Data
             else
                 candidates = new List<CoilResult> { candidates.OrderBy(x => x.FluidPressureDrop).First() };
             bool gotCandidatesOk = false;
+            _minAirSpeed = MINAIRSPEED;
+            _maxAirSpeed = MAXAIRSPEED;
             // Moves the speed window down in 0.25 steps until some candidate fits. Starting from
             // 1.75–2.25, the last window tried is 0.50–1.00, and the loop stops when the minimum
             // reaches 0.25.
@@ -304,16 +306,16 @@ namespace AirCon.Data
                                 string[] cooler = airdimdata.AirUnit.CoolerCoil.ArtNo.Split('-');
                                 string[] c1 = r1.Xml.ArtNo.Split('-');
                                 string[] c2 = r2.Xml.ArtNo.Split('-');
-                                if (cooler[2] == c1[2]) return -1;
-                                else if (cooler[2] == c2[2]) return 1;
+                                if (cooler[2] == c1[2] && c1[2] != c2[2]) return -1;
+                                else if (cooler[2] == c2[2] && c1[2] != c2[2]) return 1;
                             }
                             else if (Coiltype == CoilTypes.Cooler && airdimdata.AirUnit.HeaterCoil != null && airdimdata.AirUnit.HeaterCoil.ArtNo != null && r1.Xml.ArtNo != null && r2.Xml.ArtNo != null)
                             {
                                 string[] heater = airdimdata.AirUnit.HeaterCoil.ArtNo.Split('-');
                                 string[] c1 = r1.Xml.ArtNo.Split('-');
                                 string[] c2 = r2.Xml.ArtNo.Split('-');
-                                if (heater[2] == c1[2]) return -1;
-                                else if (heater[2] == c2[2]) return 1;
+                                if (heater[2] == c1[2] && c1[2] != c2[2]) return -1;
+                                else if (heater[2] == c2[2] && c1[2] != c2[2]) return 1;
                             }
                         }
                         return r1.AirPressure.CompareTo(r2.AirPressure);

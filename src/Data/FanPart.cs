@@ -178,8 +178,8 @@ namespace AirCon.Data
         }
 
         /// <summary>
-        /// The second point's external pressure is added only where it exceeds the first. Example:
-        /// 300 and 350 adds 50; 300 and 250 adds 0.
+        /// AirPressure with the second point's external pressure added only where it exceeds the
+        /// first. Example: 300 and 350 adds 50; 300 and 250 adds 0.
         /// </summary>
         public double MaxAirPressure
         {
@@ -188,9 +188,9 @@ namespace AirCon.Data
                 switch (this.airstream.Type)
                 {
                     case AirStreamType.Exhaust:
-                        return (double)this.airdimdata.ExtractAirPressure + this.airstream.TotalPressure + (double)Math.Max(this.airdimdata.ExtractAirPressure2 - this.airdimdata.ExtractAirPressure, 0);
+                        return (double)this.airdimdata.ExtractAirPressure + (double)this.airdimdata.ExhaustAirPressureZZ + this.airstream.TotalPressure + (double)Math.Max(this.airdimdata.ExtractAirPressure2 - this.airdimdata.ExtractAirPressure, 0);
                     case AirStreamType.Supply:
-                        return (double)this.airdimdata.SupplyAirPressure + this.airstream.TotalPressure + (double)Math.Max(this.airdimdata.SupplyAirPressure2 - this.airdimdata.SupplyAirPressure, 0);
+                        return (double)this.airdimdata.SupplyAirPressure + (double)this.airdimdata.OutDoorAirPressureZZ + this.airstream.TotalPressure + (double)Math.Max(this.airdimdata.SupplyAirPressure2 - this.airdimdata.SupplyAirPressure, 0);
                 }
                 return 0;
             }

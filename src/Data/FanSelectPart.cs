@@ -64,9 +64,9 @@ namespace AirCon.Data
         public override void Calculate()
         {
 
-            // A saved calculate id for either stream means the earlier choice is recalculated
+            // A saved calculate id for this stream means the earlier choice is recalculated
             // instead of searched again.
-            if (airdimdata.FanSupplyCalculateId != null || airdimdata.FanExhaustCalculateId != null)
+            if ((this.airstream.Type == AirStreamType.Supply ? airdimdata.FanSupplyCalculateId : airdimdata.FanExhaustCalculateId) != null)
             {
                 Recalculate();
                 return;

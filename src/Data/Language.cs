@@ -72,11 +72,13 @@ namespace AirCon.Data
 				frm.Text = _(frm.Text);
 			}
 
-			// Walks the descendants of Ctrl in tab order and translates each one.
+			// Walks the descendants of Ctrl in tab order and translates each child once; a child
+			// translates its own children.
 			Control LastCtrl = Ctrl.GetNextControl(Ctrl, true);
 			for (; LastCtrl != null; LastCtrl = Ctrl.GetNextControl(LastCtrl, true))
 			{
-				TranslateControl(LastCtrl);
+				if (LastCtrl.Parent == Ctrl)
+					TranslateControl(LastCtrl);
 			}
 		}
 

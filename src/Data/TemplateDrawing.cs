@@ -39,6 +39,7 @@ namespace AirCon.Data
             // Each call writes a new temporary PNG and returns its file URI.
             string filepath = TempFiles.Get(".png");
             bmp.Save(filepath, ImageFormat.Png);
+            bmp.Dispose();
             var uri = new Uri(filepath);
             return uri.ToString();
         }

@@ -56,7 +56,7 @@ namespace AirCon.Reports
                 List<ReportHeaderData> temp = new List<ReportHeaderData>();
 
                 ReportHeaderData hd = new ReportHeaderData(ahu);
-                hd.ShowSummit = !ShowSummit;
+                hd.ShowSummit = ShowSummit;
                 hd.ShowDrawing = ShowDrawing;
                 hd.ShowMaterial = ShowMaterials;
                 hd.ShowModula = ShowModula;
@@ -500,22 +500,22 @@ namespace AirCon.Reports
             List<MaterialReportRow> temp = new List<MaterialReportRow>();
             if (!ShowMaterials) return temp;
 
-            // Filtering assigns a new list to partlist.Parts on the object passed in. The unit's
-            // own Casing, stream or Extras list therefore loses these articles too, not only this
-            // report.
+            // Filtering makes a new list for this report only; the unit's own Casing, stream or
+            // Extras list keeps these articles.
+            List<BasePart> parts = partlist.Parts;
             if (aggSerie == AggSeries.ZizeT)
             {
-                partlist.Parts = partlist.Parts.Where(i => i.ArtNo != "PTAK").ToList();
-                partlist.Parts = partlist.Parts.Where(i => i.ArtNo != "MM").ToList();
+                parts = parts.Where(i => i.ArtNo != "PTAK").ToList();
+                parts = parts.Where(i => i.ArtNo != "MM").ToList();
             }
 
             if (aggSerie == AggSeries.ZizeIa)
             {
-                partlist.Parts = partlist.Parts.Where(i => i.ArtNo != "PTAK").ToList();
-                partlist.Parts = partlist.Parts.Where(i => i.ArtNo != "PFLOW").ToList();
+                parts = parts.Where(i => i.ArtNo != "PTAK").ToList();
+                parts = parts.Where(i => i.ArtNo != "PFLOW").ToList();
             }
 
-            foreach (BasePart part in partlist.Parts)
+            foreach (BasePart part in parts)
             {
                 Article[] artrows = StaticData.GetArticleValues(part.ArtNo, ahu.airdimdata.SizeCode);
 

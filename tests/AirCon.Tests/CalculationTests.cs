@@ -99,6 +99,21 @@ namespace AirCon.Tests
                 AssertPlausible(ahu, FanSuppliers.ebm);
                 Assert.True(ahu.VVX.TempEfficiency < efficiency);
                 Assert.True(ahu.SupplyFan.Speed > speed);
+
+                // The fans' maximum point holds the ZZ pressure too.
+                AirDimData data = Unit(form, AggSeries.ZizeI, "ZIZE-040i-PX", 0.25m);
+                data.OutDoorAirPressureZZ = 50;
+                data.ExhaustAirPressureZZ = 40;
+                ahu = Calculate(data);
+                Assert.Equal(ahu.SupplyFan.AirPressure, ahu.SupplyFan.MaxAirPressure);
+                Assert.Equal(ahu.ExhaustFan.AirPressure, ahu.ExhaustFan.MaxAirPressure);
+
+                // An exhaust-only unit has no exchanger.
+                data.AggType = ExchangerType.Exhaust;
+                ahu = Calculate(data);
+                Assert.Null(ahu.VVX);
+                Assert.Equal(5, ahu.GetSoundAtPoints().Count);
+                Assert.True(ahu.TotalElectricPower > 0);
             });
         }
 
@@ -136,6 +151,12 @@ namespace AirCon.Tests
                     Assert.Equal(supplyArtNo, ahu.SupplyFan.ArtNo);
                     Assert.Equal(exhaustArtNo, ahu.ExhaustFan.ArtNo);
                     Assert.True(ahu.SupplyFan.Speed > 0, unit.Item1 + " " + ahu.SupplyFan.ArtNo);
+
+                    // With only the supply fan locked, the exhaust fan is searched again.
+                    data.FanExhaustCalculateId = null;
+                    ahu = Calculate(data);
+                    Assert.Equal(supplyArtNo, ahu.SupplyFan.ArtNo);
+                    Assert.True(ahu.ExhaustFan.Speed > 0);
                 }
             });
         }

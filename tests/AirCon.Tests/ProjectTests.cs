@@ -76,11 +76,19 @@ namespace AirCon.Tests
                 var doc = new AHUXdocument();
                 AirDimData unit = doc.AddNewAggregate();
                 unit.Accessories.Add(new AccessoryPart(unit) { Code = "FOT", Count = 4 });
+                unit.Accessories.Add(new AccessoryPart(unit) { Code = "UTGÅTT", Count = 1 });
                 string message = "";
                 doc.WriteToXML(path, ref message);
 
                 Assert.True(doc.ReadFromXML(path, ref message));
                 Assert.Equal(4, doc.Aggregate(0).Accessories.Single(a => a.Code == "FOT").Count);
+                // An accessory no longer in the catalogue has no article number.
+                Assert.Equal("", doc.Aggregate(0).Accessories.Single(a => a.Code == "UTGÅTT").ArtNo);
+
+                // A file that another program holds is refused with a message.
+                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.False(doc.ReadFromXML(path, ref message));
+                Assert.NotEqual("", message);
 
                 Assert.False(doc.ReadFromXML(Path.Combine(Environment.CurrentDirectory, "AirCon.exe.config"), ref message));
                 Assert.NotEqual("", message);
@@ -115,6 +123,7 @@ namespace AirCon.Tests
                     AirDimData unit = form.CurrentUnit;
                     unit.OutDoorAirTempWinter = -25;
                     unit.HeaterFluidTempIn = 55;
+                    unit.ExtractAirHumiditySummer = 45;
                     unit.WriteToXML(path);
 
                     // A new unit gets the template and the default settings.
@@ -123,6 +132,7 @@ namespace AirCon.Tests
                     AirDimData next = form.AHUX.AddNewAggregate();
                     Assert.Equal(-25, next.OutDoorAirTempWinter);
                     Assert.Equal(55, next.HeaterFluidTempIn);
+                    Assert.Equal(45, next.ExtractAirHumiditySummer);
                     Assert.Equal(FlowUnits.m3h, next.FlowUnit);
 
                     // A template is loaded into the current unit.
@@ -161,6 +171,7 @@ namespace AirCon.Tests
                 ReportData report = page.MakeReport();
                 Panel panel = Find<FlowLayoutPanel>(page, "reportPanel");
                 Assert.Equal("ZIZE-060i-PX Modell höger", report.HeaderData[0].Caption);
+                Assert.True(report.HeaderData[0].ShowSummit);
                 Assert.Equal(5, All<DataGridView>(panel).Count());
                 Assert.Equal(2, All<PictureBox>(panel).Count());
                 Assert.Contains(report.BaseData, r => r.Text == "Grundflöde" && r.Supply == "0.50");
@@ -198,6 +209,8 @@ namespace AirCon.Tests
                 var report = new ReportData(form.CurrentUnit.AirUnit);
                 Assert.Equal("Zize-12t Modell höger, Tak lutar mot avluft", report.HeaderData[0].Caption);
                 Assert.DoesNotContain(report.MaterialData, r => r.ArtNo != null && (r.ArtNo.StartsWith("PTAK") || r.ArtNo.StartsWith("MM")));
+                // The unit itself keeps them.
+                Assert.Equal(2, form.CurrentUnit.AirUnit.Extras.Parts.Count(p => p.ArtNo == "PTAK" || p.ArtNo.StartsWith("MM")));
 
                 Unit(form, "Zize-ia", 1.0m, "ZIZE-12ia");
                 Find<CheckBox>(form, "PTAK").Checked = true;
