@@ -120,56 +120,63 @@ namespace AirCon.Suppliers
             // The working directory is moved into the calculator folder for the duration of the
             // call and restored at the end.
             Directory.SetCurrentDirectory(PrevDir + DllPath);
-            myDelegate = new NativeAircoilMethods.CallBackType(CallBack);
-            CallBackCount = 0;
-            // Progress prefix; each callback appends its running step number.
-            CallBackText = AirCon.Data.Language._("Söker") + " " + coil.PartName + " - " + AirCon.Data.Language._("steg") + " ";
-            LoadInDataForSelect(coil);
-            ClearOutData();
-            // The max-calc path reports a single progress step itself, since no callback is handed
-            // to the native method.
-            if (coil.DoMaxCalc)
+            try
             {
-                CallBack();
-                // Set after the input is loaded because loading clears the coil code; being part
-                // of the key, it keeps results for different requested codes apart.
-                indata.AirCoilCode = coil.SupplierCodeRequested;
-                var p = InParamsToString(indata);
-                // On a cache hit, TryGetValue overwrites the shared output with the stored result,
-                // so ClearOutData above has no effect on that path.
-                if (!coilcache.TryGetValue(p, out outdata))
+                myDelegate = new NativeAircoilMethods.CallBackType(CallBack);
+                CallBackCount = 0;
+                // Progress prefix; each callback appends its running step number.
+                CallBackText = AirCon.Data.Language._("Söker") + " " + coil.PartName + " - " + AirCon.Data.Language._("steg") + " ";
+                LoadInDataForSelect(coil);
+                ClearOutData();
+                // The max-calc path reports a single progress step itself, since no callback is handed
+                // to the native method.
+                if (coil.DoMaxCalc)
                 {
-                    NativeAircoilMethods.MaxCalcCoilFixedAirTemp(indata, ref outdata);
-                    coilcache.Add(p, outdata);
+                    CallBack();
+                    // Set after the input is loaded because loading clears the coil code; being part
+                    // of the key, it keeps results for different requested codes apart.
+                    indata.AirCoilCode = coil.SupplierCodeRequested;
+                    // The prefix keeps max-calc results apart from selections with the same input.
+                    var p = "max;" + InParamsToString(indata);
+                    // On a cache hit, TryGetValue overwrites the shared output with the stored result,
+                    // so ClearOutData above has no effect on that path.
+                    if (!coilcache.TryGetValue(p, out outdata))
+                    {
+                        NativeAircoilMethods.MaxCalcCoilFixedAirTemp(indata, ref outdata);
+                        coilcache.Add(p, outdata);
+                    }
                 }
+                else
+                {
+                    var p = InParamsToString(indata);
+                    if (!coilcache.TryGetValue(p, out outdata))
+                    {
+                        NativeAircoilMethods.SelectCoil(indata, ref outdata, myDelegate);
+                        coilcache.Add(p, outdata);
+                    }
+                }
+
+                SaveOutData(coil);
+                DllResult = outdata.DllResult;
+                // The message is kept only when the result code is 0; otherwise it is blanked.
+                DllMsg = (outdata.DllResult == 0 ? outdata.DllMsg : "");
+
+                // A price is fetched only when a coil code was obtained, and written to the coil only
+                // when the lookup reports 0.
+                if (GetWebPrice)
+                    if (outdata.AirCoilCode != "")
+                    {
+                        RequestWebPrice(outdata.AirCoilCode);
+                        if (PriceResult == 0)
+                            coil.WebPrice = WebPrice;
+                    }
+
+                return (DllResult == 1);
             }
-            else
+            finally
             {
-                var p = InParamsToString(indata);
-                if (!coilcache.TryGetValue(p, out outdata))
-                {
-                    NativeAircoilMethods.SelectCoil(indata, ref outdata, myDelegate);
-                    coilcache.Add(p, outdata);
-                }
+                Directory.SetCurrentDirectory(PrevDir);
             }
-
-            SaveOutData(coil);
-            DllResult = outdata.DllResult;
-            // The message is kept only when the result code is 0; otherwise it is blanked.
-            DllMsg = (outdata.DllResult == 0 ? outdata.DllMsg : "");
-
-            // A price is fetched only when a coil code was obtained, and written to the coil only
-            // when the lookup reports 0.
-            if (GetWebPrice)
-                if (outdata.AirCoilCode != "")
-                {
-                    RequestWebPrice(outdata.AirCoilCode);
-                    if (PriceResult == 0)
-                        coil.WebPrice = WebPrice;
-                }
-
-            Directory.SetCurrentDirectory(PrevDir);
-            return (DllResult == 1);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace AirCon.Suppliers
 {
     public static class DBMCoil
     {
-        private const string DllPath = @"\_ThirdParty\Calculators\DBM\";        
+        private const string DllPath = @"_ThirdParty\Calculators\DBM\";        
         public static int ResultCode = 0;               
         public const int MAX_LOOP_COUNT = 150;
 
@@ -119,8 +119,10 @@ namespace AirCon.Suppliers
                         output2 = new DBMDllOuputStructure();
                         result2 = StartJob(inputs2, ref output2, options);
                     }
-                    else if ((int)coil.Coiltype == (int)CoilTypes.Heater && (decimal)output2.AirOutTempObt > coil.AirOutTemp)
+                    else if ((int)coil.Coiltype == (int)CoilTypes.Heater && (decimal)output2.AirOutTempObt < coil.AirOutTemp)
                     {
+                        // A heater that now ends below target gets its factor reduced toward the
+                        // target/obtained ratio times 0.95.
                         newSafetyFactor *= (coil.AirOutTemp / (decimal)output2.AirOutTempObt) * (decimal)0.95;
                         inputs2 = ToDbmInputSafetyFactor(coil, (double)newSafetyFactor, adjustedFluidFlow, adjustedFluidReturnTemp, adjustedFluidInTemp, out numberRows2);
                         output2 = new DBMDllOuputStructure();
@@ -147,20 +149,22 @@ namespace AirCon.Suppliers
                     }
 
                     // Update coil
-                    coil.NominalCapacity = (decimal)output2.AirCapacityObt;
                     // Only these fields are replaced from the second pass. Weight, volume,
                     // MaxCapacity, AirOutMaxTempObt, rows, connections and supplier code keep the
-                    // first-pass values. result2 is not checked, so a failed second call still
-                    // writes its output here.
-                    coil.AirOutTempObt = (decimal)output2.AirOutTempObt;
-                    coil.AirOutRelHumidity = (decimal)output2.AirOutHumidity;
-                    coil.AirVelocity = coil.AirFlow / coil.Count / (decimal)(output2.ExchangerHeight / 1000 * (output2.ExchangerWidth / 1000));
-                    coil.PressureDrop = (decimal)output2.AirPressureDrop;
-                    coil.FluidOutTempObt = (decimal)output2.FluidOutTempObt;
-                    coil.FluidFlowObt = (decimal)output2.FluidFlowObt;
-                    coil.AirVelocityObt = coil.AirFlow / coil.Count / (decimal)(output2.ExchangerHeight / 1000 * (output2.ExchangerWidth / 1000));
-                    coil.FluidPressureDrop = (decimal)output2.FluidPressDropObt;
-                    coil.AirSensibleCapacity = output2.AirSensibleCapacity;
+                    // first-pass values. A failed second call keeps the first-pass results.
+                    if (result2)
+                    {
+                        coil.NominalCapacity = (decimal)output2.AirCapacityObt;
+                        coil.AirOutTempObt = (decimal)output2.AirOutTempObt;
+                        coil.AirOutRelHumidity = (decimal)output2.AirOutHumidity;
+                        coil.AirVelocity = coil.AirFlow / coil.Count / (decimal)(output2.ExchangerHeight / 1000 * (output2.ExchangerWidth / 1000));
+                        coil.PressureDrop = (decimal)output2.AirPressureDrop;
+                        coil.FluidOutTempObt = (decimal)output2.FluidOutTempObt;
+                        coil.FluidFlowObt = (decimal)output2.FluidFlowObt;
+                        coil.AirVelocityObt = coil.AirFlow / coil.Count / (decimal)(output2.ExchangerHeight / 1000 * (output2.ExchangerWidth / 1000));
+                        coil.FluidPressureDrop = (decimal)output2.FluidPressDropObt;
+                        coil.AirSensibleCapacity = output2.AirSensibleCapacity;
+                    }
                 }
             }
          

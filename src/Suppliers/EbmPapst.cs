@@ -133,8 +133,8 @@ namespace AirCon.Suppliers
             return true;
         }
         /// <summary>
-        /// Returns 0 on success or a negative calculator code. A cached answer whose first
-        /// character is '0' is reported as -2. A failed call is never cached.
+        /// Returns 0 on success or a negative calculator code. An answer whose first character is
+        /// '0' is reported as -2, cached or not. A failed call is never cached.
         /// </summary>
         private int CachedCalc(string indata, out string outdata)
         {
@@ -150,7 +150,7 @@ namespace AirCon.Suppliers
                 return rv;
 
             CalcCache.Add(indata, buffer);
-            return 0;
+            return buffer[0] == '0' ? -2 : 0;
         }
         /// <summary>
         /// Recomputes every stored key in one pass. This turns the placeholders added by Quick mode
@@ -162,21 +162,21 @@ namespace AirCon.Suppliers
             List<string> keys = new List<string>(CalcCache.Keys);
             //Recalc them, in chunks of 5%
             const int N_CHUNKS = 20;
-            // With fewer than 20 keys this is 0, so every step past the first triggers a tick.
+            // With fewer than 20 keys this is 0, so every step triggers a tick.
             int chunk_size = (keys.Count / N_CHUNKS);
             int chunk_count = 0;
             foreach (string key in keys)
             {
                 string outdata = new string('\0', 4000);
                 int rv = GET_CALCULATION_FAN_ALONE_PC(key, ref outdata);
-                CalcCache[key] = outdata;
+                // A failed answer is not kept, so the key is asked for again when it is read.
+                if (rv < 0) CalcCache.Remove(key);
+                else CalcCache[key] = outdata;
 
                 chunk_count++;
                 // Write into the Progress bar
                 if (Tick != null)
                 {
-                    chunk_count++;
-
                     if (chunk_count > chunk_size)
                     {
                         Tick();
@@ -230,9 +230,9 @@ namespace AirCon.Suppliers
                 RecalcCache();
 
             // Nominal speed, power and current come from the technical data only when they are not
-            // already set.
-            if (aFan.NominalSpeed <= 0)
-                GetData(aFan);
+            // already set; without them the selection fails.
+            if (aFan.NominalSpeed <= 0 && !GetData(aFan))
+                return false;
 
 
             //Get full data

@@ -25,12 +25,14 @@ namespace AirCon.Suppliers
             var JReqPtr = Marshal.StringToHGlobalUni(JsonRequest(fan, false));
             var JResPtr = ZAJsonRequestW(JReqPtr);
             var JRes = Marshal.PtrToStringUni(JResPtr);
+            Marshal.FreeHGlobal(JReqPtr);
 
             ParseOutData(JRes, fan, false);
 
             JReqPtr = Marshal.StringToHGlobalUni(JsonRequest(fan, true));
             JResPtr = ZAJsonRequestW(JReqPtr);
             JRes = Marshal.PtrToStringUni(JResPtr);
+            Marshal.FreeHGlobal(JReqPtr);
 
             // The clean-filter pass runs second and only sets ShaftPowerClean, so it does not
             // overwrite the first pass's values.

@@ -135,11 +135,12 @@ namespace AirCon.Suppliers
             // Mono completes the call on the window's synchronization context, which this waiting
             // thread holds up until the call times out: the call is made without it.
             var context = System.Threading.SynchronizationContext.Current;
+            VentilatorPortClient ws = null;
             try
             {
                 if (!ServiceStarted) StartGebhardtService();
                 System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-                VentilatorPortClient ws = new VentilatorPortClient();
+                ws = new VentilatorPortClient();
                 ws.Blackbox(
                     r.ANTRIEBART,
                     r.BAUREIHE,
@@ -195,10 +196,12 @@ namespace AirCon.Suppliers
                     out propcode,
                     out retval_str,
                     out result);
+                ws.Close();
                 return result;
             }
             catch
             {
+                if (ws != null) ws.Abort();
                 // Killing the process also resets ServiceStarted to false. callServiceWithRetry
                 // depends on that flag to know it should try once more, and the next callService
                 // restarts the process.
@@ -378,11 +381,13 @@ namespace AirCon.Suppliers
 
             // If no allowed fan is left, the speed reserve is raised in steps of 10 and the whole
             // selection runs again. The steps go 5, 15, 25, 35, 45, 55, and the last one stops the
-            // recursion. MinReserve stays raised on this instance for later calls.
+            // recursion. MinReserve is set back afterwards for later calls.
             if (replies.Count == 0 && MinReserve < 50)
             {
                 MinReserve += 10;
-                return Calculate(aFan, MaxFlow, Quick, callback);
+                bool raised = Calculate(aFan, MaxFlow, Quick, callback);
+                MinReserve -= 10;
+                return raised;
             }
 
             //Sort reslts by slip
@@ -598,14 +603,14 @@ namespace AirCon.Suppliers
         }
 
         /// <summary>
-        /// Rewrites the decimal separator to match the UI culture, so "1.5" becomes "1,5" under a
-        /// comma culture before parsing. Unparseable text yields 0.
+        /// Rewrites the decimal separator to match the current culture, which parses it, so "1.5"
+        /// becomes "1,5" under a comma culture before parsing. Unparseable text yields 0.
         /// </summary>
         private double safeParse(string valuestr)
         {
             double result = 0;
             string lvaluestr = valuestr;
-            string locale_sep = System.Globalization.CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            string locale_sep = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             if (locale_sep.Equals(","))
                 lvaluestr = lvaluestr.Replace('.', ',');
             if (locale_sep.Equals("."))

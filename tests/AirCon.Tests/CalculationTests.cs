@@ -93,6 +93,8 @@ namespace AirCon.Tests
             {
                 AirHandlingUnit ahu = Calculate(Unit(form, AggSeries.ZizeI, "ZIZE-040i-PX", 0.25m));
                 AssertPlausible(ahu, FanSuppliers.ebm);
+                // The heater's safety factor is corrected until it reaches its outlet temperature.
+                Assert.True(ahu.HeaterCoil.AirOutTempObt >= ahu.HeaterCoil.AirOutTemp);
                 double efficiency = ahu.VVX.TempEfficiency, speed = ahu.SupplyFan.Speed;
 
                 ahu = Calculate(Unit(form, AggSeries.ZizeI, "ZIZE-040i-PX", 0.4m));
@@ -122,9 +124,15 @@ namespace AirCon.Tests
         {
             OnWindowThread(form =>
             {
+                // The motor data are read in the number format, whatever the language.
+                var thread = System.Threading.Thread.CurrentThread;
+                thread.CurrentCulture = new System.Globalization.CultureInfo("sv-SE");
+                thread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
                 AirHandlingUnit ahu = Calculate(Unit(form, AggSeries.ZizeIa, "ZIZE-12ia", 1.0m));
+                thread.CurrentCulture = thread.CurrentUICulture;
                 AssertPlausible(ahu, FanSuppliers.gebhardt);
                 Assert.StartsWith("RLM E6-", ahu.SupplyFan.ArtNo);
+                Assert.True(ahu.SupplyFan.PowerOutput > 1 && ahu.SupplyFan.MaxCurrent > 1);
 
                 ahu = Calculate(Unit(form, AggSeries.ZizeT, "12", 0.45m));
                 AssertPlausible(ahu, FanSuppliers.ebm);
