@@ -196,11 +196,11 @@ namespace AirCon.Data
                                 err = Language._("Kan inte hämta pris för batteri");
                             CoilResult candidate = candidates[i];
                             candidate.Type = Coiltype;
-                            candidate.AirOutTemp = (double)(decimal)this.AirOutTempObt;
-                            candidate.AirPressure = (double)(decimal)PressureDrop;
-                            candidate.AirSpeed = (double)(decimal)AirVelocity;
-                            candidate.MaxAirSpeed = (double)(decimal)MaxAirVelocity;
-                            candidate.FluidPressureDrop = (double)(decimal)FluidPressureDrop;
+                            candidate.AirOutTemp = (double)this.AirOutTempObt;
+                            candidate.AirPressure = (double)PressureDrop;
+                            candidate.AirSpeed = (double)AirVelocity;
+                            candidate.MaxAirSpeed = (double)MaxAirVelocity;
+                            candidate.FluidPressureDrop = (double)FluidPressureDrop;
                             break;
                         default:
                             err = Language._("Felkod vid batteriberäkning") + ":  " + AirCon.Suppliers.Aircoil.DllResult;
@@ -215,11 +215,11 @@ namespace AirCon.Data
                         case 0: //OK
                             CoilResult candidate = candidates[i];
                             candidate.Type = Coiltype;
-                            candidate.AirOutTemp = (double)(decimal)this.AirOutTempObt;
-                            candidate.AirPressure = (double)(decimal)PressureDrop;
-                            candidate.AirSpeed = (double)(decimal)AirVelocity;
-                            candidate.MaxAirSpeed = (double)(decimal)MaxAirVelocity;
-                            candidate.FluidPressureDrop = (double)(decimal)FluidPressureDrop;
+                            candidate.AirOutTemp = (double)this.AirOutTempObt;
+                            candidate.AirPressure = (double)PressureDrop;
+                            candidate.AirSpeed = (double)AirVelocity;
+                            candidate.MaxAirSpeed = (double)MaxAirVelocity;
+                            candidate.FluidPressureDrop = (double)FluidPressureDrop;
                             break;
                         default:
                             err = "Felkod vid batteriberäkning: " + DBMCoil.ResultCode;

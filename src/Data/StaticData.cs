@@ -698,7 +698,7 @@ namespace AirCon.Data
                 return enumtype.GetEnumValues().GetValue(0);
 
             object value = null;
-            LanguageCode backup = (LanguageCode)Language.CurrentLanguage;
+            LanguageCode backup = Language.CurrentLanguage;
             try
             {
                 Language.CurrentLanguage = LanguageCode.SWE;
@@ -720,7 +720,7 @@ namespace AirCon.Data
                 return enumtype.GetEnumValues().GetValue(0);
 
             object val = null;
-            LanguageCode backup = (LanguageCode)Language.CurrentLanguage;
+            LanguageCode backup = Language.CurrentLanguage;
             try
             {
                 Language.CurrentLanguage = LanguageCode.SWE;

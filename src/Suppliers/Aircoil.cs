@@ -300,7 +300,7 @@ namespace AirCon.Suppliers
 
             // Airflow is split evenly across identical coils; with 3000 total and Count 2, each
             // coil is sized for 1500.
-            indata.AirFlow = (double)coil.AirFlow / (double)coil.Count;
+            indata.AirFlow = (double)coil.AirFlow / coil.Count;
             indata.AirVelocity = 0;
 
             indata.AirInTemp = (double)coil.AirInTemp;

@@ -81,7 +81,7 @@ namespace AirCon.Suppliers
                 // leaving air warmer than AirOutTemp, or a cooler leaving it colder. Exact hits
                 // and undershoots keep the first result.
                 if(
-                    (((int)coil.Coiltype == (int)CoilTypes.Heater) && (coil.AirOutTempObt > coil.AirOutTemp)) || 
+                    ((coil.Coiltype == CoilTypes.Heater) && (coil.AirOutTempObt > coil.AirOutTemp)) || 
                     ((coil.Coiltype == CoilTypes.Cooler) && (coil.AirOutTempObt < coil.AirOutTemp))
                     )
                 {
@@ -92,14 +92,14 @@ namespace AirCon.Suppliers
                         // Example: AirFlow 2, AirInTemp 10, AirOutTemp 20 gives 2*1000*10*1.2/1000
                         // = 24, and with MaxCapacity 30 that is (1 - 24/30)*100 = 20. A
                         // MaxCapacity of 0 throws DivideByZeroException.
-                        newSafetyFactor = (1 - ((coil.AirFlow * 1000 * (coil.AirOutTemp - coil.AirInTemp) * (decimal)1.2) / 1000 / coil.MaxCapacity)) * 100;
+                        newSafetyFactor = (1 - ((coil.AirFlow * 1000 * (coil.AirOutTemp - coil.AirInTemp) * 1.2m) / 1000 / coil.MaxCapacity)) * 100;
                     }
                     else if (coil.Coiltype == CoilTypes.Cooler)
                     {
                         // Same formula for a cooler, but against the sensible capacity from the
                         // first pass, since only sensible heat changes the air temperature. A zero
                         // sensible capacity throws.
-                        newSafetyFactor = (1 - ((coil.AirFlow * 1000 * (coil.AirInTemp - coil.AirOutTemp) * (decimal)1.2) / 1000 / (decimal)coil.AirSensibleCapacity)) * 100;
+                        newSafetyFactor = (1 - ((coil.AirFlow * 1000 * (coil.AirInTemp - coil.AirOutTemp) * 1.2m) / 1000 / (decimal)coil.AirSensibleCapacity)) * 100;
                         if (newSafetyFactor < 0)
                             newSafetyFactor = 10; // Temporary, too high safety factors for cool coils
                     }
@@ -109,21 +109,21 @@ namespace AirCon.Suppliers
                     DBMDllOuputStructure output2 = new DBMDllOuputStructure();
                     bool result2 = StartJob(inputs2, ref output2, options);
 
-                    if ((int)coil.Coiltype == (int)CoilTypes.Heater && (decimal)output2.AirOutTempObt > coil.AirOutTemp)
+                    if (coil.Coiltype == CoilTypes.Heater && (decimal)output2.AirOutTempObt > coil.AirOutTemp)
                     {
                         // Scales the factor by the overshoot ratio plus 5 percent. Example: factor
                         // 20, obtained 22, target 20 gives 20*1.1*1.05 = 23.1. There is only one
                         // correction step, not a loop.
-                        newSafetyFactor *= ((decimal)output2.AirOutTempObt / coil.AirOutTemp) * (decimal)1.05;                        
+                        newSafetyFactor *= ((decimal)output2.AirOutTempObt / coil.AirOutTemp) * 1.05m;                        
                         inputs2 = ToDbmInputSafetyFactor(coil, (double)newSafetyFactor, adjustedFluidFlow, adjustedFluidReturnTemp, adjustedFluidInTemp, out numberRows2);
                         output2 = new DBMDllOuputStructure();
                         result2 = StartJob(inputs2, ref output2, options);
                     }
-                    else if ((int)coil.Coiltype == (int)CoilTypes.Heater && (decimal)output2.AirOutTempObt < coil.AirOutTemp)
+                    else if (coil.Coiltype == CoilTypes.Heater && (decimal)output2.AirOutTempObt < coil.AirOutTemp)
                     {
                         // A heater that now ends below target gets its factor reduced toward the
                         // target/obtained ratio times 0.95.
-                        newSafetyFactor *= (coil.AirOutTemp / (decimal)output2.AirOutTempObt) * (decimal)0.95;
+                        newSafetyFactor *= (coil.AirOutTemp / (decimal)output2.AirOutTempObt) * 0.95m;
                         inputs2 = ToDbmInputSafetyFactor(coil, (double)newSafetyFactor, adjustedFluidFlow, adjustedFluidReturnTemp, adjustedFluidInTemp, out numberRows2);
                         output2 = new DBMDllOuputStructure();
                         result2 = StartJob(inputs2, ref output2, options);                        
@@ -133,7 +133,7 @@ namespace AirCon.Suppliers
                         // For a cooler the ratio target/obtained is above 1 on overshoot, and the
                         // factor is raised a further 30 percent. Example: factor 10, target 14,
                         // obtained 12 gives 10*(14/12)*1.3 ≈ 15.2.
-                        newSafetyFactor *= (coil.AirOutTemp / (decimal)output2.AirOutTempObt) * (decimal)1.3;
+                        newSafetyFactor *= (coil.AirOutTemp / (decimal)output2.AirOutTempObt) * 1.3m;
                         inputs2 = ToDbmInputSafetyFactor(coil, (double)newSafetyFactor, adjustedFluidFlow, adjustedFluidReturnTemp, adjustedFluidInTemp, out numberRows2);
                         output2 = new DBMDllOuputStructure();
                         result2 = StartJob(inputs2, ref output2, options);                        
@@ -142,7 +142,7 @@ namespace AirCon.Suppliers
                     {
                         // A cooler that now ends above target gets its factor reduced toward the
                         // obtained/target ratio times 0.95.
-                        newSafetyFactor *= ((decimal)output2.AirOutTempObt / coil.AirOutTemp) * (decimal)0.95;
+                        newSafetyFactor *= ((decimal)output2.AirOutTempObt / coil.AirOutTemp) * 0.95m;
                         inputs2 = ToDbmInputSafetyFactor(coil, (double)newSafetyFactor, adjustedFluidFlow, adjustedFluidReturnTemp, adjustedFluidInTemp, out numberRows2);
                         output2 = new DBMDllOuputStructure();
                         result2 = StartJob(inputs2, ref output2, options);                                                
@@ -216,7 +216,7 @@ namespace AirCon.Suppliers
                 // Uses the first-pass outlet temperature: a heater that cannot get above the
                 // target, or a cooler that cannot get below it, means the target is out of reach.
                 if (
-                    (((int)coil.Coiltype == (int)CoilTypes.Heater) && (coil.AirOutMaxTempObt < coil.AirOutTemp)) ||
+                    ((coil.Coiltype == CoilTypes.Heater) && (coil.AirOutMaxTempObt < coil.AirOutTemp)) ||
                     ((coil.Coiltype == CoilTypes.Cooler) && (coil.AirOutMaxTempObt > coil.AirOutTemp))
                     )
                 {
