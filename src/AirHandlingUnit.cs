@@ -49,7 +49,7 @@ namespace AirCon
 		/// <summary>
 		/// This assumes the first open form is Form1; otherwise the cast throws.
 		/// </summary>
-		public AHUXdocument ahux { get { Form1 F = (Form1)(Application.OpenForms[0]); return F.AHUX; } }
+		public AHUXdocument ahux { get { return ((Form1)Application.OpenForms[0]).AHUX; } }
 
 		public string ProjectId { get { return Path.GetFileNameWithoutExtension(ahux.FilePath); } }
 		public string AggId { get { return airdimdata.AggId; } }
@@ -97,7 +97,7 @@ namespace AirCon
 					case ExchangerType.Exhaust:
 						// Exhaust-only units take the exhaust fan's own clean SFP.
 						if (ExhaustAirFlow > 0)
-							sfpv = (decimal)ExhaustFan.FanSfpClean;
+							sfpv = ExhaustFan.FanSfpClean;
 						break;
 					default:
 						// The clean shaft powers of both fans are divided by the larger of the two
@@ -215,7 +215,6 @@ namespace AirCon
 
 		private void AddSupplyParts(AirDimData data)
 		{
-			FanPart F = SupplyFan;
 			AirStream supply = SupplyStream;
 			supply.Parts.Clear();
 
@@ -241,7 +240,6 @@ namespace AirCon
 
 		private void AddExhaustParts(AirDimData data)
 		{
-			FanPart F = ExhaustFan;
 			AirStream exhaust = ExhaustStream;
 			exhaust.Parts.Clear();
 

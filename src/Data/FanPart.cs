@@ -26,8 +26,7 @@ namespace AirCon.Data
         {
             get 
             {
-                string str = Language._("Fläkt") + ": " + supplierName + " " + ArtNo;
-                return str; 
+                return Language._("Fläkt") + ": " + supplierName + " " + ArtNo;
             }
         }
 
@@ -35,7 +34,7 @@ namespace AirCon.Data
         {
             get 
             {
-                return (decimal)FanWeight; 
+                return FanWeight; 
             }
         }
 

@@ -652,11 +652,9 @@ namespace AirCon.Pages
                 }
 
 
-                // Top and TopCustom map to 1 and everything else to 0. The cast relies on
-                // OutletSide value 0 being Side and 1 being Top, which the layer choices below
-                // compare against.
-                int ao = (data.Outlet == OutletSide.Top || data.Outlet == OutletSide.TopCustom ? 1 : 0);
-                OutletSide oside = (OutletSide)ao;
+                // Top and TopCustom count as Top and everything else as Side, which the layer
+                // choices below compare against.
+                OutletSide oside = (data.Outlet == OutletSide.Top || data.Outlet == OutletSide.TopCustom ? OutletSide.Top : OutletSide.Side);
 
                 redraw |= viewControl1.SetLayer("LV", data.HasHeater);
                 redraw |= viewControl1.SetLayer("LK", data.HasCooler);
@@ -686,14 +684,14 @@ namespace AirCon.Pages
             {
                 // Heights are accepted up to 35 above MaxHeight; with MaxHeight 1800, a height of
                 // 1835 passes. A limit of 0 means no limit, here and for length and width.
-                bool heightAllowance = (data.MaxHeight == 0M || (decimal)s.Height <= data.MaxHeight + 35);
+                bool heightAllowance = (data.MaxHeight == 0M || s.Height <= data.MaxHeight + 35);
                 // A size is valid when its flow range covers both the lowest and highest requested
                 // flow. In Advanced mode any size passes the flow test once a minimum flow is set.
                 s.valid = 
                     ((s.MinFlow <= minFlow && s.MaxFlow >= maxFlow) || 
                     (minFlow > 0 && Program.ProgramMode == ProgramModes.Advanced))
-                    && (data.MaxLength == 0M || (decimal)s.Length <= data.MaxLength) 
-                    && (data.MaxWidth == 0M || (decimal)s.Width <= data.MaxWidth)
+                    && (data.MaxLength == 0M || s.Length <= data.MaxLength) 
+                    && (data.MaxWidth == 0M || s.Width <= data.MaxWidth)
                     && heightAllowance;
                 // A selection that stops being valid is dropped and AggSize cleared, so data never
                 // points at an invalid size.
