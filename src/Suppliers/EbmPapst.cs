@@ -100,17 +100,17 @@ namespace AirCon.Suppliers
         }
         bool GetData(FanPart aFan)
         {            
-            string bla = aFan.CalculateId;
+            string calculateId = aFan.CalculateId;
             // The 4000-character buffer gives the native side space to write into through the ref
             // string.
             string data = new string('\0', 4000);
             string[] sa;
 
-            if (DataCache.ContainsKey(bla))
+            if (DataCache.ContainsKey(calculateId))
             {
                 // The technical-data call is made once per fan id; later requests reuse the stored
                 // answer.
-                if (!DataCache.TryGetValue(bla, out data)) return false;
+                if (!DataCache.TryGetValue(calculateId, out data)) return false;
             }
             else
             {
@@ -118,7 +118,7 @@ namespace AirCon.Suppliers
                 // A negative return is not cached, so the next request asks the calculator again.
                 if (rv < 0)                                    
                     return false;                
-                DataCache.Add(bla, data);
+                DataCache.Add(calculateId, data);
             }
 
             sa = data.Split(new char[] { ';' });
