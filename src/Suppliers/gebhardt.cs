@@ -95,7 +95,7 @@ namespace AirCon.Suppliers
             r.VERLUSTBEIWERT = 0;
             r.ETA_FILTER = "0";
             r.C2_FILTER = "0";
-            r.BREITE_FILTER = 0; ;
+            r.BREITE_FILTER = 0;
             r.BREITE_EINHEIT = Einheit_L.MM;
             r.HOEHE_FILTER = 0;
             r.HOEHE_EINHEIT = Einheit_L.MM;
