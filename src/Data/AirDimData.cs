@@ -1496,7 +1496,7 @@ namespace AirCon.Data
             foreach (string scode in StaticData.AllAccessoryCodes)
             {
                 // A code listed twice in AllAccessoryCodes is added only once.
-                if (!AccesoryExsists(scode))
+                if (!AccessoryExists(scode))
                 {
                     AccessoriesValues values = StaticData.GetAccessoriesValues(scode);
                     // An accessory starts in the list when its quantity is fixed (min equals max
@@ -1519,7 +1519,7 @@ namespace AirCon.Data
         /// </summary>
         /// <param name="code">Products code</param>
         /// <returns>True if the accessory exists</returns>
-        private bool AccesoryExsists(string code)
+        private bool AccessoryExists(string code)
         {
             foreach (AccessoryPart ap in Accessories)
             {

@@ -184,7 +184,7 @@ namespace AirCon.Data
 			if (rVal != null)
 			{
 				string sVal = rVal.ToString();
-				CurrentLanguage = (LanguageCode)EnumConverterEx.EnumValueFromDescripion(sVal, typeof(LanguageCode));
+				CurrentLanguage = (LanguageCode)EnumConverterEx.EnumValueFromDescription(sVal, typeof(LanguageCode));
 			}
 			else
 			{

@@ -119,7 +119,7 @@ namespace AirCon.Data
             IEnumerable<Ct_ArticlesRow> Rows = StaticDataManager.GetTable<Ct_ArticlesRow>("ct_Articles", "StaticData");
             foreach (Ct_ArticlesRow row in Rows)
             {
-                Article Atricle = new Article(                                            
+                Article article = new Article(                                            
                                                     row.Artno, 
                                                     row.ConfigurationFilter, 
                                                     row.Text, 
@@ -130,11 +130,11 @@ namespace AirCon.Data
                 string name = row.Code;
                 if (ArticleData.ContainsKey(name))
                 {
-                    ArticleData[name].Add(Atricle);
+                    ArticleData[name].Add(article);
                 }
                 else
                 {
-                    ArticleData.Add(name, new List<Article>() { Atricle });
+                    ArticleData.Add(name, new List<Article>() { article });
                 }
             }
         }
@@ -702,7 +702,7 @@ namespace AirCon.Data
             try
             {
                 Language.CurrentLanguage = LanguageCode.SWE;
-                value = EnumConverterEx.EnumValueFromDescripion(rowelement.Element(name).Value, enumtype); 
+                value = EnumConverterEx.EnumValueFromDescription(rowelement.Element(name).Value, enumtype); 
             }
             finally 
             {
@@ -724,7 +724,7 @@ namespace AirCon.Data
             try
             {
                 Language.CurrentLanguage = LanguageCode.SWE;
-                val = EnumConverterEx.EnumValueFromDescripion(value, enumtype);
+                val = EnumConverterEx.EnumValueFromDescription(value, enumtype);
             }
             finally
             {

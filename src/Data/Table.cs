@@ -181,7 +181,7 @@ namespace AirCon.Data
         /// in the current language. Returns null when nothing matches; with duplicate descriptions
         /// the first member in value order wins.
         /// </summary>
-        public static object EnumValueFromDescripion(string SourceString, Type enumtype)
+        public static object EnumValueFromDescription(string SourceString, Type enumtype)
         {
             Array ar = Enum.GetValues(enumtype);
 
