@@ -283,8 +283,8 @@ namespace AirCon.Data
 
             // One table per product. The shared "staticdata" table is stored under AggSeries.None,
             // and the other table names must match AggSeries descriptions.
-            Dictionary<string, IEnumerable<Ct_TemplatesRow>> Serries = StaticDataManager.GetTablesForAllProducts<Ct_TemplatesRow>("ct_Templates");
-            foreach (KeyValuePair<string, IEnumerable<Ct_TemplatesRow>> pair in Serries)
+            Dictionary<string, IEnumerable<Ct_TemplatesRow>> Series = StaticDataManager.GetTablesForAllProducts<Ct_TemplatesRow>("ct_Templates");
+            foreach (KeyValuePair<string, IEnumerable<Ct_TemplatesRow>> pair in Series)
             {
                 foreach (Ct_TemplatesRow row in pair.Value)
                 {
@@ -520,8 +520,8 @@ namespace AirCon.Data
         {
             FilterData.Clear();
 
-            Dictionary<string, IEnumerable<Ct_FiltersRow>> Serries = StaticDataManager.GetTablesForAllProducts<Ct_FiltersRow>("ct_Filters");
-            foreach (KeyValuePair<string, IEnumerable<Ct_FiltersRow>> pair in Serries)
+            Dictionary<string, IEnumerable<Ct_FiltersRow>> Series = StaticDataManager.GetTablesForAllProducts<Ct_FiltersRow>("ct_Filters");
+            foreach (KeyValuePair<string, IEnumerable<Ct_FiltersRow>> pair in Series)
             {
                 foreach (Ct_FiltersRow row in pair.Value)
                 {
@@ -569,8 +569,8 @@ namespace AirCon.Data
         public static void LoadSizesData()
         {
             SizeData.Clear();
-            Dictionary<string, IEnumerable<Ct_SizesRow>> Serries = StaticDataManager.GetTablesForAllProducts<Ct_SizesRow>("ct_Sizes");
-            foreach (KeyValuePair<string, IEnumerable<Ct_SizesRow>> pair in Serries)
+            Dictionary<string, IEnumerable<Ct_SizesRow>> Series = StaticDataManager.GetTablesForAllProducts<Ct_SizesRow>("ct_Sizes");
+            foreach (KeyValuePair<string, IEnumerable<Ct_SizesRow>> pair in Series)
             {     
                 foreach (Ct_SizesRow row in pair.Value)
                 {
@@ -801,8 +801,8 @@ namespace AirCon.Data
         {
             PlateData.Clear();
 
-            Dictionary<string, IEnumerable<Ct_PlatesRow>> Serries = StaticDataManager.GetTablesForAllProducts<Ct_PlatesRow>("ct_Plates");
-            foreach (KeyValuePair<string, IEnumerable<Ct_PlatesRow>> pair in Serries)
+            Dictionary<string, IEnumerable<Ct_PlatesRow>> Series = StaticDataManager.GetTablesForAllProducts<Ct_PlatesRow>("ct_Plates");
+            foreach (KeyValuePair<string, IEnumerable<Ct_PlatesRow>> pair in Series)
             {
                 foreach (Ct_PlatesRow row in pair.Value)
                 {

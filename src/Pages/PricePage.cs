@@ -110,9 +110,9 @@ namespace AirCon.Pages
                 dgrPrice.Columns[3].HeaderText = "Pris";
                 dgrPrice.Columns[4].HeaderText = "Kommentar";
 
-                DataGridViewColumn discriptionColumn = dgrPrice.Columns[2];
-                discriptionColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                discriptionColumn.Width = 300;
+                DataGridViewColumn descriptionColumn = dgrPrice.Columns[2];
+                descriptionColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                descriptionColumn.Width = 300;
 
                 var standardStyle = new DataGridViewCellStyle();
                 standardStyle.Font = new Font(dgrPrice.Font.FontFamily, dgrPrice.Font.Size, FontStyle.Bold);

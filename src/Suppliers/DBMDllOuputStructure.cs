@@ -50,7 +50,7 @@ namespace AirCon.Suppliers
         [FieldOffset(280)]
         readonly double _Fluidvelocity;
         [FieldOffset(296)]
-        readonly double _Fluidensity;
+        readonly double _Fluiddensity;
         [FieldOffset(312)]
         readonly double _Fluidviscosity;
         [FieldOffset(328)]
