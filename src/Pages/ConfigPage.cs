@@ -957,7 +957,7 @@ namespace AirCon.Pages
         private decimal _minflow = 0;
         private decimal _maxflow = 0;
         private DataGridView _grid = null;
-        private List<SizeData> __valid = null;
+        private List<SizeData> _valid = null;
         private int _index = 0;
         private int _length = 0;
         private int _width = 0;
@@ -977,7 +977,7 @@ namespace AirCon.Pages
             this.Height = height;
 
             // The constructor appends the new object to the list it is given.
-            __valid = valid;
+            _valid = valid;
             valid.Add(this);
 
             // Without values, all eight result columns show "-". A supplied array needs at least
