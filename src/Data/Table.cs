@@ -38,8 +38,6 @@ namespace AirCon.Data
         {
             decimal result;
 
-            result = 0;
-
             // An unparsable entry becomes zero, or MinValue when zero lies below the range; a
             // non-string value makes the cast throw instead of falling back.
             if (!Decimal.TryParse((String)value, out result))
